@@ -5,7 +5,7 @@ using UserModule_LIVECORE_SCREEN_PL_V3_01;
 
 namespace UserModule_LIVECORE_SCREEN_PL_V3_01
 {
-    public class UserModuleClass_LIVECORE_SCREEN_PL_V3_01 : SplusObject
+    public partial class UserModuleClass_LIVECORE_SCREEN_PL_V3_01 : SplusObject
     {
         static CCriticalSection g_criticalSection = new CCriticalSection();
         public override void LogosSimplSharpInitialize()
