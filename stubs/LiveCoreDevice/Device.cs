@@ -72,6 +72,7 @@ namespace LiveCoreDevice
         }
 
         // A command line from a client, or from the device's own front panel (its standard input).
+        // A line with no code, or with an index that is no number, is printed and ignored.
         public void Receive(string line, Action<string> asker)
         {
             Log?.Invoke("<- " + line);
@@ -92,6 +93,7 @@ namespace LiveCoreDevice
                 string code = line.Substring(end);
                 if (code.Length == 0) return;
                 string[] fields = line.Substring(0, end).Split(',');
+                if (!fields.Take(fields.Length - 1).All(f => f.Length > 0 && f.All(char.IsAsciiDigit))) return;
                 Answer(code, fields.Take(fields.Length - 1).ToArray(), fields[fields.Length - 1], asker);
             }
         }
