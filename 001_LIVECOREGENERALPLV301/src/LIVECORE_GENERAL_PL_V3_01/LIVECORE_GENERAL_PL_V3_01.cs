@@ -753,7 +753,7 @@ namespace UserModule_LIVECORE_GENERAL_PL_V3_01
                 __context__.SourceCodeLine = 412;
                 Functions.Pulse ( 1, NEXT_MODULE_REFRESH_OS ) ; 
                 __context__.SourceCodeLine = 413;
-                MODULE_READY = (ushort) ( 0 ) ; 
+                MODULE_READY = (ushort) ( 1 ) ; 
                 } 
             
             else 
@@ -761,7 +761,7 @@ namespace UserModule_LIVECORE_GENERAL_PL_V3_01
                 __context__.SourceCodeLine = 417;
                 MESSAGE_TXT [ 1]  .UpdateValue ( "Module general initialized but licence is not valid"  ) ; 
                 __context__.SourceCodeLine = 418;
-                MODULE_READY = (ushort) ( 1 ) ; 
+                MODULE_READY = (ushort) ( 0 ) ; 
                 } 
             
             __context__.SourceCodeLine = 420;
