@@ -137,9 +137,9 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
             __context__.SourceCodeLine = 477;
             REFRESH_DATA_TO_SEND  .UpdateValue ( REFRESH_DATA_TO_SEND + Functions.ItoA (  (int) ( NUM_SCREEN  .Value ) ) + ",1," + Functions.ItoA (  (int) ( LAYER ) ) + ",SPPEi" + Functions.Chr ( 10 )  ) ; 
             __context__.SourceCodeLine = 478;
-            REFRESH_DATA_TO_SEND  .UpdateValue ( REFRESH_DATA_TO_SEND + Functions.ItoA (  (int) ( NUM_SCREEN  .Value ) ) + ",0," + Functions.ItoA (  (int) ( LAYER ) ) + ",SPPNi" + Functions.Chr ( 10 )  ) ; 
+            REFRESH_DATA_TO_SEND  .UpdateValue ( REFRESH_DATA_TO_SEND + Functions.ItoA (  (int) ( NUM_SCREEN  .Value ) ) + ",0,SPPNi" + Functions.Chr ( 10 )  ) ; 
             __context__.SourceCodeLine = 479;
-            REFRESH_DATA_TO_SEND  .UpdateValue ( REFRESH_DATA_TO_SEND + Functions.ItoA (  (int) ( NUM_SCREEN  .Value ) ) + ",1," + Functions.ItoA (  (int) ( LAYER ) ) + ",SPPNi" + Functions.Chr ( 10 )  ) ; 
+            REFRESH_DATA_TO_SEND  .UpdateValue ( REFRESH_DATA_TO_SEND + Functions.ItoA (  (int) ( NUM_SCREEN  .Value ) ) + ",1,SPPNi" + Functions.Chr ( 10 )  ) ; 
             __context__.SourceCodeLine = 480;
             REFRESH_DATA_TO_SEND  .UpdateValue ( REFRESH_DATA_TO_SEND + Functions.ItoA (  (int) ( NUM_SCREEN  .Value ) ) + ",0," + Functions.ItoA (  (int) ( LAYER ) ) + ",PRbst" + Functions.Chr ( 10 )  ) ; 
             __context__.SourceCodeLine = 481;

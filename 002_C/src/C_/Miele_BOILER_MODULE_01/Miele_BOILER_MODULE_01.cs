@@ -66,11 +66,11 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
                 __context__.SourceCodeLine = 1054;
                 Functions.Delay (  (int) ( 30 ) ) ; 
                 __context__.SourceCodeLine = 1055;
-                TO_LIVECORE [ 1]  .UpdateValue ( Functions.ItoA (  (int) ( REFRESH_ALL_COUNT ) ) + ",SPCtk" + Functions.Chr (  10 )  ) ; 
+                TO_LIVECORE [ 1]  .UpdateValue ( Functions.ItoA (  (int) ( NUM_SCREEN  .Value ) ) + ",SPCtk" + Functions.Chr (  10 )  ) ; 
                 __context__.SourceCodeLine = 1056;
                 Functions.Delay (  (int) ( 30 ) ) ; 
                 __context__.SourceCodeLine = 1057;
-                TO_LIVECORE [ 1]  .UpdateValue ( Functions.ItoA (  (int) ( REFRESH_ALL_COUNT ) ) + ",SPCtb" + Functions.Chr (  10 )  ) ; 
+                TO_LIVECORE [ 1]  .UpdateValue ( Functions.ItoA (  (int) ( NUM_SCREEN  .Value ) ) + ",SPCtb" + Functions.Chr (  10 )  ) ; 
                 __context__.SourceCodeLine = 1059;
                 Functions.Delay (  (int) ( 30 ) ) ; 
                 __context__.SourceCodeLine = 1061;
@@ -166,11 +166,11 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
                 __context__.SourceCodeLine = 1102;
                 Functions.Delay (  (int) ( 30 ) ) ; 
                 __context__.SourceCodeLine = 1103;
-                TO_LIVECORE [ 1]  .UpdateValue ( Functions.ItoA (  (int) ( REFRESH_ALL_COUNT ) ) + ",SPCtk" + Functions.Chr (  10 )  ) ; 
+                TO_LIVECORE [ 1]  .UpdateValue ( Functions.ItoA (  (int) ( NUM_SCREEN  .Value ) ) + ",SPCtk" + Functions.Chr (  10 )  ) ; 
                 __context__.SourceCodeLine = 1104;
                 Functions.Delay (  (int) ( 30 ) ) ; 
                 __context__.SourceCodeLine = 1105;
-                TO_LIVECORE [ 1]  .UpdateValue ( Functions.ItoA (  (int) ( REFRESH_ALL_COUNT ) ) + ",SPCtb" + Functions.Chr (  10 )  ) ; 
+                TO_LIVECORE [ 1]  .UpdateValue ( Functions.ItoA (  (int) ( NUM_SCREEN  .Value ) ) + ",SPCtb" + Functions.Chr (  10 )  ) ; 
                 __context__.SourceCodeLine = 1107;
                 REFRESH_DATA_TO_SEND  .UpdateValue ( ""  ) ; 
                 __context__.SourceCodeLine = 1108;

@@ -960,6 +960,29 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
                                                                                                                                 }
                                                                                                                             
                                                                                                                             }
+                                                                                                                            else {
+                                                                                                                                if (Functions.TestForTrue(Functions.Find("PRbst", STRING_TO_PARSE)))  { 
+                                                                                                                                    TRASH  .UpdateValue ( Functions.Remove ( "PRbst" , STRING_TO_PARSE , (int)( 1 ) ) ) ; 
+                                                                                                                                    TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE , (int)( 1 ) ) ) ; 
+                                                                                                                                    DATA1 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
+                                                                                                                                    TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE , (int)( 1 ) ) ) ; 
+                                                                                                                                    DATA2 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
+                                                                                                                                    TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE , (int)( 1 ) ) ) ; 
+                                                                                                                                    DATA3 = (ushort) ( (Functions.Atoi( TRASH ) + 1) ) ; 
+                                                                                                                                    DATA4 = (ushort) ( Functions.Atoi( STRING_TO_PARSE ) ) ; 
+                                                                                                                                    if (Functions.TestForTrue(Functions.BoolToInt( DATA2 == MAIN_AB_STATUS )))  { 
+                                                                                                                                        LAYER_BORDER_STYLE_FOR_MAIN_FB [ DATA3] . Value = (ushort) ( DATA4 ) ; 
+                                                                                                                                        LAYER_BORDER_STATUT_FOR_MAIN_FB [ DATA3] . Value = (ushort) ( DATA4 > 0 ? 1 : 0 ) ; 
+                                                                                                                                        } 
+                                                                                                                                    
+                                                                                                                                    else {
+                                                                                                                                        LAYER_BORDER_STYLE_FOR_PREVIEW_FB [ DATA3] . Value = (ushort) ( DATA4 ) ; 
+                                                                                                                                        LAYER_BORDER_STATUT_FOR_PREVIEW_FB [ DATA3] . Value = (ushort) ( DATA4 > 0 ? 1 : 0 ) ; 
+                                                                                                                                        }
+                                                                                                                                    
+                                                                                                                                    } 
+                                                                                                                                
+                                                                                                                                }
                                                                                                                         
                                                                                                                         }
                                                                                                                     
