@@ -151,7 +151,7 @@ namespace UserModule_LIVECORE_CONFIDENCE_V3_01
                                         TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE )  ) ; 
                                         DATA2 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
                                         TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE )  ) ; 
-                                        DATA3 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
+                                        DATA3 = (ushort) ( Functions.Atoi( STRING_TO_PARSE ) ) ; 
                                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt (DATA2 == NUM_SCREEN  .Value))  ) ) 
                                             { 
                                             CONFIDENCE_PRESET_FB  .Value = (ushort) ( (ushort)(DATA1) + 1 ) ; 

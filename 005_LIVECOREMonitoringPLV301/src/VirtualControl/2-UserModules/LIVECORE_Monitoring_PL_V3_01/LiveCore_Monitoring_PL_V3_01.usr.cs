@@ -540,7 +540,7 @@ namespace UserModule_LIVECORE_MONITORING_PL_V3_01
                                                         __context__.SourceCodeLine = 404;
                                                         TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
                                                         __context__.SourceCodeLine = 405;
-                                                        DATA3 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
+                                                        DATA3 = (ushort) ( Functions.Atoi( STRING_TO_PARSE ) ) ; 
                                                         __context__.SourceCodeLine = 406;
                                                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DATA2 == NUM_MACHINE.Value ))  ) ) 
                                                             { 
