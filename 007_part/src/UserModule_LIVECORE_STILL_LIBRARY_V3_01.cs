@@ -239,10 +239,10 @@ namespace UserModule_LIVECORE_STILL_LIBRARY_V3_01
                         else 
                             {
                             __context__.SourceCodeLine = 162;
-                            if ( Functions.TestForTrue  ( ( Functions.Find( "Slred" , STRING_TO_PARSE , 1 ) )  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.Find( "SLred" , STRING_TO_PARSE , 1 ) )  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 164;
-                                TRASH  .UpdateValue ( Functions.Remove ( "Slred" , STRING_TO_PARSE , 1 )  ) ; 
+                                TRASH  .UpdateValue ( Functions.Remove ( "SLred" , STRING_TO_PARSE , 1 )  ) ; 
                                 __context__.SourceCodeLine = 165;
                                 TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE , 1 )  ) ; 
                                 __context__.SourceCodeLine = 166;
@@ -432,7 +432,7 @@ namespace UserModule_LIVECORE_STILL_LIBRARY_V3_01
                 __context__.SourceCodeLine = 247;
                 ASKED_FRAME = (ushort) ( (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) - 1) ) ; 
                 __context__.SourceCodeLine = 248;
-                TO_LIVECORE [ 1]  .UpdateValue ( Functions.ItoA (  (int) ( REFRESH_ALL_COUNT ) )  + ",LSsrc" + Functions.Chr (  (int) ( 10 ) )  ) ; 
+                TO_LIVECORE [ 1]  .UpdateValue ( Functions.ItoA (  (int) ( ASKED_FRAME ) )  + ",LSsrc" + Functions.Chr (  (int) ( 10 ) )  ) ; 
                 } 
             
             else 
@@ -464,7 +464,7 @@ namespace UserModule_LIVECORE_STILL_LIBRARY_V3_01
             __context__.SourceCodeLine = 260;
             ASKED_FRAME = (ushort) ( (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) - 1) ) ; 
             __context__.SourceCodeLine = 261;
-            TO_LIVECORE [ 1]  .UpdateValue ( Functions.ItoA (  (int) ( REFRESH_ALL_COUNT ) )  + ",RSsrc" + Functions.Chr (  (int) ( 10 ) )  ) ; 
+            TO_LIVECORE [ 1]  .UpdateValue ( Functions.ItoA (  (int) ( ASKED_FRAME ) )  + ",RSsrc" + Functions.Chr (  (int) ( 10 ) )  ) ; 
             } 
         
         else 
