@@ -182,6 +182,8 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_PL_V3_01
             TO_LIVECORE [ 1]  .UpdateValue ( "1PMsav" + Functions.Chr( 10 )  ) ; 
             __context__.SourceCodeLine = 181;
             SCREEN_SAVE_PRESET_FB.Value = (ushort) ( 0 ) ; 
+            ASKED_SCREEN_PRESET = (ushort) ( 0 ) ; 
+            LOAD_AND_TAKE = (ushort) ( 0 ) ; 
             }
         
         
