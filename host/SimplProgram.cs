@@ -68,10 +68,11 @@ namespace Host
             foreach (SplusObject module in Modules.Values) module.InitializationComplete();
         }
 
+        // What is sent once the connection is closed is dropped, as a SIMPL TCP client does.
         void Send(string commands)
         {
             byte[] bytes = Encoding.ASCII.GetBytes(commands);
-            lock (connection) connection.Write(bytes, 0, bytes.Length);
+            lock (connection) try { connection.Write(bytes, 0, bytes.Length); } catch (System.IO.IOException) { }
         }
 
         // Everything the LiveCore sends goes, in whole lines, to every FROM_LIVECORE.

@@ -12,11 +12,11 @@ using Xunit;
 
 namespace Tests
 {
-    public sealed class Rig : IDisposable
+    public class Rig : IDisposable
     {
         public readonly Device Device = new Device();
         public readonly SimplProgram Program = new SimplProgram();
-        readonly List<string> changes = new List<string>();
+        readonly List<string> printed = new List<string>();
 
         public Rig()
         {
@@ -24,13 +24,19 @@ namespace Tests
             Device.Start(0);
             Program.OutputChanged += (module, signal, index, value) =>
             {
-                lock (changes) changes.Add(Host.Program.Format(module, signal, index, value));
+                lock (printed) printed.Add(Host.Program.Format(module, signal, index, value));
             };
             Program.Start("127.0.0.1", Device.Port);
         }
 
         // Types a command as a user does at the host's prompt; a refusal fails the test.
         public void Type(string command) => Assert.Null(Program.Execute(command));
+
+        // The licence module is not part of the project: only a test raises its signal.
+        public void RaiseLicence() => ((DigitalInput)Program.Signal("general", "LICENCE_VALIDITY_FB")).Receive(true);
+
+        // A register of the LiveCore stand-in, as a read answers it (e.g. "0,PCsht" -> "PCsht0,1").
+        public string Register(string read) => Device.Read(read);
 
         public string Text(string module, string signal, int index = 0) => Program.Signal(module, signal, index).ToString();
 
@@ -41,9 +47,11 @@ namespace Tests
             var other => throw new ArgumentException(signal + " is " + other)
         };
 
-        // The output changes printed since the last Mark, as the host prints them.
-        public int Mark() { lock (changes) { changes.Clear(); return 0; } }
-        public bool Printed(string line) { lock (changes) return changes.Contains(line); }
+        // Forgets what was printed so far, so that Printed speaks of what follows only.
+        public void Mark() { lock (printed) printed.Clear(); }
+        public bool Printed(string line) { lock (printed) return printed.Contains(line); }
+        public bool PrintedWith(string part) { lock (printed) return printed.Exists(l => l.Contains(part)); }
+        public int Count(string line) { lock (printed) return printed.FindAll(l => l == line).Count; }
 
         public static void Until(Func<bool> condition, string what, int seconds = 20)
         {
@@ -56,7 +64,25 @@ namespace Tests
         }
 
         public void UntilPrinted(string line, int seconds = 20) => Until(() => Printed(line), line, seconds);
+        public void UntilValue(string module, string signal, int index, ushort value) =>
+            Until(() => Value(module, signal, index) == value, module + "." + signal + "[" + index + "] = " + value);
+        public void UntilRegister(string read, string reply) => Until(() => Register(read) == reply, reply);
+        public void UntilMessage(string module, string text, int seconds = 20) => UntilPrinted(module + ".MESSAGE_TXT[1] = \"" + text + "\"", seconds);
 
         public void Dispose() => Device.Stop();
     }
+
+    // One LiveCore whose modules are all refreshed, the way the program chains them once the licence is valid.
+    public class Refreshed : Rig
+    {
+        public Refreshed()
+        {
+            RaiseLicence();
+            UntilMessage("still", "Module Stills Library initialized", 120);
+            UntilValue("still", "REFRESH_IN_PROGRESS_FB", 0, 0);
+        }
+    }
+
+    [CollectionDefinition("refreshed")]
+    public class RefreshedCollection : ICollectionFixture<Refreshed> { }
 }

@@ -18,6 +18,7 @@ namespace LiveCoreDevice
 
         readonly Dictionary<string, string> registers = new Dictionary<string, string>();
         readonly List<Action<string>> clients = new List<Action<string>>();
+        readonly List<TcpClient> connections = new List<TcpClient>();
         TcpListener listener;
 
         public event Action<string> Log;
@@ -41,13 +42,18 @@ namespace LiveCoreDevice
                     TcpClient client;
                     try { client = listener.AcceptTcpClient(); } catch (SocketException) { return; } catch (ObjectDisposedException) { return; }
                     Action<string> send = Sender(client.GetStream());
-                    lock (clients) clients.Add(send);
+                    lock (clients) { clients.Add(send); connections.Add(client); }
                     new Thread(() => Serve(client, send)) { IsBackground = true }.Start();
                 }
             }) { IsBackground = true }.Start();
         }
 
-        public void Stop() => listener.Stop();
+        // Stops listening and closes every client's connection.
+        public void Stop()
+        {
+            listener.Stop();
+            lock (clients) foreach (TcpClient client in connections) client.Close();
+        }
 
         static Action<string> Sender(NetworkStream stream) => reply =>
         {
