@@ -82,6 +82,7 @@ namespace Tests
             rig.UntilPrinted("screen.SCREEN_TAKE_FB[1] = 1");
             rig.UntilPrinted("screen.SCREEN_TAKE_FB[1] = 0");
             rig.UntilPrinted("screen.TO_LIVECORE[1] = \"0,SCmly\\n0,GCsta\\n\"");
+            rig.UntilPrinted("screen.TO_LIVECORE[1] = \"0,3,SLstu\\n0,3,SLstd\\n\"");
         }
 
         [Fact]
