@@ -67,6 +67,14 @@ namespace Tests
         public void UntilValue(string module, string signal, int index, ushort value) =>
             Until(() => Value(module, signal, index) == value, module + "." + signal + "[" + index + "] = " + value);
         public void UntilRegister(string read, string reply) => Until(() => Register(read) == reply, reply);
+        // A module's own refresh, until it is ready (its REFRESH_IN_PROGRESS_FB back low after its message).
+        public void Refresh(string module, string initialized)
+        {
+            Type(module + " REFRESH_ALL");
+            UntilMessage(module, initialized, 30);
+            UntilValue(module, "REFRESH_IN_PROGRESS_FB", 0, 0);
+        }
+
         public void UntilMessage(string module, string text, int seconds = 20) => UntilPrinted(module + ".MESSAGE_TXT[1] = \"" + text + "\"", seconds);
 
         public void Dispose() => Device.Stop();
