@@ -1,0 +1,24 @@
+using Xunit;
+
+namespace Tests
+{
+    // The start (host/): what a typed command may and may not drive.
+    public class HostTests
+    {
+        [Fact]
+        public void TypedCommandsRefuseWhatIsNoTypableInput()
+        {
+            using var rig = new Rig();
+            Assert.NotNull(rig.Program.Execute("general LICENCE_VALIDITY_FB"));
+            Assert.NotNull(rig.Program.Execute("general FROM_LIVECORE[1] TPcon0,9"));
+            Assert.NotNull(rig.Program.Execute("lights REFRESH_ALL"));
+            Assert.NotNull(rig.Program.Execute("general NO_SUCH_SIGNAL"));
+            Assert.NotNull(rig.Program.Execute("screen LAYER_INPUT_FOR_MAIN_SEL[25] 1"));
+            Assert.NotNull(rig.Program.Execute("general MESSAGE_TXT[1] hello"));
+            Assert.NotNull(rig.Program.Execute("screen SCREEN_TBAR_SET[1] half"));
+            Assert.Equal(0, ((Crestron.Logos.SplusObjects.DigitalInput)rig.Program.Signal("general", "LICENCE_VALIDITY_FB")).Value);
+            Assert.Equal("", rig.Text("general", "FROM_LIVECORE", 1));
+            Assert.Equal(0, rig.Value("general", "CONTROLERS_COUNT_FB"));
+        }
+    }
+}
