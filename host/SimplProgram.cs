@@ -95,6 +95,7 @@ namespace Host
                 }
             }
             catch (System.IO.IOException) { }
+            catch (ObjectDisposedException) { }
             Console.Error.WriteLine("connection to the LiveCore closed");
         }
 

@@ -9,8 +9,7 @@ namespace Tests
         public void ConfidenceRefreshReadsScreenPresetsLayoutAndWidgets()
         {
             using var rig = new Rig();
-            rig.Type("confidence REFRESH_ALL");
-            rig.UntilMessage("confidence", "Module Confidence initialized");
+            rig.Refresh("confidence", "Module Confidence initialized");
             Assert.Equal(1, rig.Value("confidence", "SCREEN_IS_CONFIDENCE_FB"));
             Assert.Equal(1, rig.Value("confidence", "CONFIDENCE_DISPLAY_IS_VALID_FB"));
             Assert.Equal(4, rig.Value("confidence", "CONFIDENCE_RESSOURCES_AVAILABLE_FB"));
@@ -26,8 +25,7 @@ namespace Tests
         public void MonitoringRefreshConvertsWidgetsToPixels()
         {
             using var rig = new Rig();
-            rig.Type("monitoring REFRESH_ALL");
-            rig.UntilMessage("monitoring", "Module monitoring initialized");
+            rig.Refresh("monitoring", "Module monitoring initialized");
             Assert.Equal(1920, rig.Value("monitoring", "FULL_SCREN_WIDTH_FB", 1));
             Assert.Equal(1, rig.Value("monitoring", "MOSAIC_SCREEN_FB"));
             Assert.Equal(3, rig.Value("monitoring", "FULL_SCREEN_SOURCE_FB"));

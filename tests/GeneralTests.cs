@@ -9,8 +9,7 @@ namespace Tests
         public void RefreshReadsTheLiveCoreButNeedsTheLicenceToGoOn()
         {
             using var rig = new Rig();
-            rig.Type("general REFRESH_ALL");
-            rig.UntilMessage("general", "Module general initialized but licence is not valid");
+            rig.Refresh("general", "Module general initialized but licence is not valid");
             Assert.Equal("ASC4806-4K-PL", rig.Text("general", "DEVICE_TYPE__DOLLAR__"));
             Assert.Equal("3.01", rig.Text("general", "CMD_SET_VER__DOLLAR__"));
             Assert.Equal(2, rig.Value("general", "CONTROLERS_COUNT_FB"));

@@ -10,8 +10,7 @@ namespace Tests
         public void PresetRefreshReadsSizesPlFlagsAndTheCurrentPresets()
         {
             using var rig = new Rig();
-            rig.Type("preset REFRESH_ALL");
-            rig.UntilMessage("preset", "Module Screen1 presets initialized");
+            rig.Refresh("preset", "Module Screen1 presets initialized");
             Assert.Equal(1920, rig.Value("preset", "SCREEN_PRESET_WIDTH_FB", 1));
             Assert.Equal(1080, rig.Value("preset", "SCREEN_PRESET_HEIGHT_FB", 3));
             Assert.Equal(1, rig.Value("preset", "SCREEN_PRESET_AVAILABLE_FB", 3));

@@ -9,8 +9,7 @@ namespace Tests
         public void RefreshReadsTheScreenItsLayersAndItsTakeState()
         {
             using var rig = new Rig();
-            rig.Type("screen REFRESH_ALL");
-            rig.UntilMessage("screen", "Module screen1 initialized", 30);
+            rig.Refresh("screen", "Module screen1 initialized");
             Assert.Equal(4, rig.Value("screen", "NB_LAYER_VALID_FB"));
             Assert.Equal(1920, rig.Value("screen", "SCREEN_WIDTH_FB"));
             Assert.Equal(1080, rig.Value("screen", "SCREEN_HEIGHT_FB"));

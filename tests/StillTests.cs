@@ -9,8 +9,7 @@ namespace Tests
         public void RefreshReadsFramesAndTheStatusOfEveryStill()
         {
             using var rig = new Rig();
-            rig.Type("still REFRESH_ALL");
-            rig.UntilMessage("still", "Module Stills Library initialized", 30);
+            rig.Refresh("still", "Module Stills Library initialized");
             Assert.Equal(2, rig.Value("still", "LARGE_STILL_LIBRARY_SOURCE_VALUE", 2));
             Assert.Equal(4, rig.Value("still", "REDUCED_STILL_LIBRARY_SOURCE_VALUE", 1));
             Assert.Equal(1, rig.Value("still", "LIBRARY_SOURCE_VALIDITY_FB", 5));

@@ -70,6 +70,7 @@ namespace LiveCoreDevice
                 while ((line = reader.ReadLine()) != null) Receive(line, send);
             }
             catch (IOException) { }
+            catch (ObjectDisposedException) { }
             finally
             {
                 lock (clients) clients.Remove(send);
