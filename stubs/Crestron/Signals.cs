@@ -43,28 +43,18 @@ namespace Crestron.Logos.SplusObjects
     public class DigitalInput
     {
         public InputSignal Signal { get; }
-        public List<InputChangeHandlerWrapper> OnDigitalPush { get; }
-        public List<InputChangeHandlerWrapper> OnDigitalRelease { get; }
-        readonly InputSignal release;
+        public List<InputChangeHandlerWrapper> OnDigitalPush => Signal.Handlers;
         public ushort Value { get; private set; }
 
         public DigitalInput(uint index, SplusObject owner) : this(index, index, owner) { }
-        public DigitalInput(uint index, uint arrayBase, SplusObject owner)
-        {
-            Signal = new InputSignal(owner, false);
-            release = new InputSignal(owner, false);
-            OnDigitalPush = Signal.Handlers;
-            OnDigitalRelease = release.Handlers;
-        }
+        public DigitalInput(uint index, uint arrayBase, SplusObject owner) { Signal = new InputSignal(owner, false); }
 
-        // What the host calls when the input is driven: a push on a rising edge, a release on a falling one.
+        // What the host calls when the input is driven: a push on a rising edge.
         public void Receive(bool high)
         {
             ushort old = Value;
             Value = (ushort)(high ? 1 : 0);
-            release.ArrayIndex = Signal.ArrayIndex;
             if (old == 0 && high) Signal.Raise();
-            else if (old == 1 && !high) release.Raise();
         }
     }
 
@@ -73,7 +63,6 @@ namespace Crestron.Logos.SplusObjects
         public InputSignal Signal { get; }
         public List<InputChangeHandlerWrapper> OnAnalogChange => Signal.Handlers;
         public ushort UshortValue { get; private set; }
-        public ushort Value => UshortValue;
         public uint UintValue => UshortValue;
 
         public AnalogInput(uint index, SplusObject owner) : this(index, index, owner) { }

@@ -1,6 +1,6 @@
 // Stand-in for Crestron's SIMPL+ runtime: SIMPL+ strings (CrestronString) and the serial signals that are strings.
-using System.Collections.Generic;
 using System;
+using System.Collections.Generic;
 
 namespace Crestron.Logos.SplusObjects
 {
@@ -11,16 +11,16 @@ namespace Crestron.Logos.SplusObjects
     {
         protected readonly object Sync = new object();
         protected string Text = "";
-        public int MaxLength { get; }
+        readonly int maxLength;
 
-        public CrestronString(CrestronStringEncoding encoding, int maxLength, SplusObject owner) { MaxLength = maxLength; }
+        public CrestronString(CrestronStringEncoding encoding, int maxLength, SplusObject owner) { this.maxLength = maxLength; }
 
         public virtual void UpdateValue(string value)
         {
             lock (Sync) Text = Cut(value ?? "");
         }
 
-        protected string Cut(string value) => value.Length > MaxLength ? value.Substring(0, MaxLength) : value;
+        protected string Cut(string value) => value.Length > maxLength ? value.Substring(0, maxLength) : value;
 
         internal string RemoveThrough(string delimiter, int start)
         {
@@ -79,14 +79,20 @@ namespace Crestron.Logos.SplusObjects
         }
     }
 
-    // A buffer input: what arrives is appended (up to its capacity) and Remove takes from the front.
+    // A buffer input: what arrives is appended and Remove takes from the front. Past its capacity the oldest
+    // characters are dropped, so that what stays always ends with the newest complete reply.
     public class BufferInput : StringInput
     {
-        public BufferInput(uint index, uint arrayBase, int capacity, SplusObject owner) : base(index, arrayBase, capacity, owner) { }
+        readonly int capacity;
+        public BufferInput(uint index, uint arrayBase, int capacity, SplusObject owner) : base(index, arrayBase, capacity, owner) { this.capacity = capacity; }
 
         public override void Receive(string value)
         {
-            lock (Sync) Text = Cut(Text + value);
+            lock (Sync)
+            {
+                Text += value;
+                if (Text.Length > capacity) Text = Text.Substring(Text.Length - capacity);
+            }
             Signal.Raise();
         }
     }
