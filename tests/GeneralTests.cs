@@ -21,6 +21,10 @@ namespace Tests
             Assert.False(rig.Printed("general.NEXT_MODULE_REFRESH_OS = 1"));
             rig.Type("general AUTO_SCREEN_LIST_TOGGLE");
             rig.UntilMessage("general", "Module general not initialized");
+            rig.Mark();
+            rig.Type("general SCREEN_INTO_LIST_TOGGLE[1]");
+            rig.UntilMessage("general", "Module general not initialized");
+            Assert.Equal("SPscl0,1", rig.Register("0,SPscl"));
         }
 
         [Fact]
