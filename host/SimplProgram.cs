@@ -2,7 +2,6 @@
 // to each other and to the LiveCore's TCP connection, starts them, and drives their inputs.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
