@@ -100,8 +100,9 @@ namespace LiveCoreDevice
                 string code = line.Substring(end);
                 if (code.Length == 0) return;
                 string[] fields = line.Substring(0, end).Split(',');
-                if (!fields.Take(fields.Length - 1).All(f => f.Length > 0 && f.All(char.IsAsciiDigit))) return;
-                Answer(code, fields.Take(fields.Length - 1).ToArray(), fields[fields.Length - 1], asker);
+                string[] indexes = fields[..^1];
+                if (!indexes.All(f => f.Length > 0 && f.All(char.IsAsciiDigit))) return;
+                Answer(code, indexes, fields[^1], asker);
             }
         }
 
@@ -109,7 +110,7 @@ namespace LiveCoreDevice
         void Answer(string code, string[] indexes, string value, Action<string> asker)
         {
             string key = code + string.Join(",", indexes);
-            string prefix = code + string.Join(",", indexes) + (indexes.Length > 0 ? "," : "");
+            string prefix = key + (indexes.Length > 0 ? "," : "");
             if (value.Length == 0)
             {
                 asker(prefix + (registers.TryGetValue(key, out string stored) ? stored : "0"));
