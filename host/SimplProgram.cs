@@ -133,8 +133,7 @@ namespace Host
                     int index = i;
                     switch (Signal(module, field.Name, index))
                     {
-                        case DigitalOutput digital: digital.Changed += v => OutputChanged?.Invoke(module, field.Name, index, v); break;
-                        case AnalogOutput analog: analog.Changed += v => OutputChanged?.Invoke(module, field.Name, index, v); break;
+                        case ValueOutput output: output.Changed += v => OutputChanged?.Invoke(module, field.Name, index, v); break;
                         case StringOutput serial: serial.Changed += v => OutputChanged?.Invoke(module, field.Name, index, v); break;
                     }
                 }

@@ -76,41 +76,29 @@ namespace Crestron.Logos.SplusObjects
     }
 
     // An output tells whoever the host connected to it when its value changes.
-    public class DigitalOutput
+    public abstract class ValueOutput
     {
         public event Action<ushort> Changed;
-        ushort value;
-        public DigitalOutput(uint index, SplusObject owner) { }
+        protected ushort Current { get; private set; }
 
-        public ushort Value
+        protected void Set(ushort value)
         {
-            get => value;
-            set
-            {
-                ushort v = (ushort)(value != 0 ? 1 : 0);
-                if (v == this.value) return;
-                this.value = v;
-                Changed?.Invoke(v);
-            }
+            if (value == Current) return;
+            Current = value;
+            Changed?.Invoke(value);
         }
     }
 
-    public class AnalogOutput
+    public class DigitalOutput : ValueOutput
     {
-        public event Action<ushort> Changed;
-        ushort value;
-        public AnalogOutput(uint index, SplusObject owner) { }
+        public DigitalOutput(uint index, SplusObject owner) { }
+        public ushort Value { get => Current; set => Set((ushort)(value != 0 ? 1 : 0)); }
+    }
 
-        public ushort Value
-        {
-            get => value;
-            set
-            {
-                if (value == this.value) return;
-                this.value = value;
-                Changed?.Invoke(value);
-            }
-        }
+    public class AnalogOutput : ValueOutput
+    {
+        public AnalogOutput(uint index, SplusObject owner) { }
+        public ushort Value { get => Current; set => Set(value); }
     }
 
     public class UShortParameter
