@@ -43,10 +43,18 @@ namespace Tests
         public void BothModulesWaitForTheirRefresh()
         {
             using var rig = new Rig();
+            rig.Chunk("confidence", "SCico0,1\r\nSCico0,");
+            rig.Chunk("monitoring", "MLfes0,4\r\nMLfes0,");
+            rig.UntilValue("confidence", "SCREEN_IS_CONFIDENCE_FB", 0, 1);
+            rig.UntilValue("monitoring", "FULL_SCREEN_SOURCE_FB", 0, 5);
             rig.Type("confidence CONFIDENCE_PRESET_SET 1");
             rig.UntilMessage("confidence", "Module Confidence not initialized");
             rig.Type("monitoring MONITORING_PRESET_SET 1");
             rig.UntilMessage("monitoring", "Module monitoring not initialized");
+            rig.Chunk("confidence", "0\r\n");
+            rig.Chunk("monitoring", "8\r\n");
+            rig.UntilValue("confidence", "SCREEN_IS_CONFIDENCE_FB", 0, 0);
+            rig.UntilValue("monitoring", "FULL_SCREEN_SOURCE_FB", 0, 9);
             Assert.Equal("CMloa0,0,0", rig.Register("0,0,CMloa"));
         }
     }

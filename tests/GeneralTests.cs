@@ -83,6 +83,12 @@ namespace Tests
         public void ControllersCountRequest()
         {
             using var rig = new Rig();
+            rig.Chunk("general", "TPcon0,3\r\nTPcon0,");
+            rig.UntilValue("general", "CONTROLERS_COUNT_FB", 0, 3);
+            rig.Type("general AUTO_SCREEN_LIST_TOGGLE");
+            rig.UntilMessage("general", "Module general not initialized");
+            rig.Chunk("general", "4\r\n");
+            rig.UntilValue("general", "CONTROLERS_COUNT_FB", 0, 4);
             rig.Type("general CONTROLERS_COUNT_RQ_PB");
             rig.UntilPrinted("general.CONTROLERS_COUNT_FB = 2");
         }

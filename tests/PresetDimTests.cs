@@ -25,8 +25,12 @@ namespace Tests
         public void PresetsWaitForTheRefresh()
         {
             using var rig = new Rig();
+            rig.Chunk("preset", "PMscw4,1920\r\nPMscw4,");
+            rig.UntilValue("preset", "SCREEN_PRESET_WIDTH_FB", 5, 1920);
             rig.Type("preset MAIN_SCREEN_PRESET_SET 1");
             rig.UntilMessage("preset", "Module Screen1 presets not initialized OR asked preset not available");
+            rig.Chunk("preset", "1280\r\n");
+            rig.UntilValue("preset", "SCREEN_PRESET_WIDTH_FB", 5, 1280);
             Assert.Equal("PMmet0", rig.Register("PMmet"));
         }
 

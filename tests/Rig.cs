@@ -35,6 +35,9 @@ namespace Tests
         // The licence module is not part of the project: only a test raises its signal.
         public void RaiseLicence() => ((DigitalInput)Program.Signal("general", "LICENCE_VALIDITY_FB")).Receive(true);
 
+        // A piece of what the LiveCore sends, handed to a module as a TCP client hands it on: a reply may come in pieces.
+        public void Chunk(string module, string text) => ((BufferInput)Program.Signal(module, "FROM_LIVECORE", 1)).Receive(text);
+
         // A register of the LiveCore stand-in, as a read answers it (e.g. "0,PCsht" -> "PCsht0,1").
         public string Register(string read) => Device.Read(read);
 

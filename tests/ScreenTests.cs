@@ -49,8 +49,12 @@ namespace Tests
         public void EveryJobWaitsForTheRefresh()
         {
             using var rig = new Rig();
+            rig.Chunk("screen", "SPCtb0,40\r\nSPCtb0,");
+            rig.UntilValue("screen", "SCREEN_TBAR_FB", 1, 40);
             rig.Type("screen LAYER_INPUT_FOR_MAIN_SEL[1] 3");
             rig.UntilMessage("screen", "Module screen not initialized OR Screen not available");
+            rig.Chunk("screen", "60\r\n");
+            rig.UntilValue("screen", "SCREEN_TBAR_FB", 1, 60);
             rig.Mark();
             rig.Type("screen LAYER_BORDER_EDGE_FOR_PREVIEW_PB[1]");
             rig.UntilMessage("screen", "Module screen not initialized OR Screen not available");

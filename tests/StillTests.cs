@@ -26,8 +26,12 @@ namespace Tests
         public void EveryJobWaitsForTheRefresh()
         {
             using var rig = new Rig();
+            rig.Chunk("still", "SLusd7,1\r\nSLusd7,");
+            rig.UntilValue("still", "LIBRARY_SOURCE_IS_USED_FB", 7, 1);
             rig.Type("still AUTO_UPDATE_PB");
             rig.UntilMessage("still", "Module not initialized");
+            rig.Chunk("still", "0\r\n");
+            rig.UntilValue("still", "LIBRARY_SOURCE_IS_USED_FB", 7, 0);
             Assert.Equal(0, rig.Value("still", "AUTO_UPDATE_FB"));
         }
     }

@@ -156,7 +156,7 @@ namespace UserModule_LIVECORE_GENERAL_PL_V3_01
             __context__.SourceCodeLine = 154;
             TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 1 ) ; 
             __context__.SourceCodeLine = 156;
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( FROM_LIVECORE [ 1] ) > 0 ))  ) ) 
+            while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "\u000D\u000A" , FROM_LIVECORE [ 1] ) > 0 ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 159;
                 STRING_TO_PARSE  .UpdateValue ( Functions.Remove ( "\u000D\u000A" , FROM_LIVECORE [ 1] )  ) ; 

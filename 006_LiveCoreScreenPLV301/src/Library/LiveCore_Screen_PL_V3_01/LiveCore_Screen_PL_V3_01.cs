@@ -194,7 +194,7 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_PL_V3_01
         __context__.SourceCodeLine = 187;
         TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 1 ) ; 
         __context__.SourceCodeLine = 188;
-        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( FROM_LIVECORE[ 1 ] ) > 0 ) ))  ) 
+        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "\r\n" , FROM_LIVECORE[ 1 ] ) > 0 ) ))  ) 
             { 
             __context__.SourceCodeLine = 191;
             STRING_TO_PARSE  .UpdateValue ( Functions.Remove ( "\r\n" , FROM_LIVECORE [ 1] )  ) ; 

@@ -11,7 +11,7 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
                 __context__.SourceCodeLine = 529;
                 TRAITE_BUFFER_IN_PROGRESS = (ushort)(1);
                 __context__.SourceCodeLine = 530;
-                while (Functions.TestForTrue(Functions.BoolToInt(Functions.Length(FROM_LIVECORE[ 1]) > 0)))
+                while (Functions.TestForTrue(Functions.BoolToInt(Functions.Find("\r\n", FROM_LIVECORE[ 1]) > 0)))
                     {
                     __context__.SourceCodeLine = 533;
                     STRING_TO_PARSE  .UpdateValue ( Functions.Remove ( "\r\n" , FROM_LIVECORE [ 1 ] , (int)( 1 ) ) ) ; 

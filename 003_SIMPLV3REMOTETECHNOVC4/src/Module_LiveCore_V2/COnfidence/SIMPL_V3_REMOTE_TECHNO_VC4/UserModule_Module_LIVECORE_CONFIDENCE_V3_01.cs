@@ -69,7 +69,7 @@ namespace UserModule_LIVECORE_CONFIDENCE_V3_01
         private void TRAITE_RX (  SplusExecutionContext __context__ ) 
             { 
             TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 1 ) ; 
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Length( FROM_LIVECORE[ 1 ] ) > 0 ))  ) ) 
+            while ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Find( "\r\n" , FROM_LIVECORE[ 1 ] ) > 0 ))  ) ) 
                 { 
                 STRING_TO_PARSE  .UpdateValue ( Functions.Remove ( "\r\n" , FROM_LIVECORE [ 1 ] ) + ""  ) ; 
                 if ( Functions.TestForTrue  ( ( Functions.Find( "SCico" , STRING_TO_PARSE ))  ) ) 

@@ -217,7 +217,7 @@ namespace UserModule_LIVECORE_MONITORING_PL_V3_01
         __context__.SourceCodeLine = 250;
         TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 1 ) ; 
         __context__.SourceCodeLine = 251;
-        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( FROM_LIVECORE[ 1 ] ) > 0 ))  ) ) 
+        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "\x0D\x0A" , FROM_LIVECORE[ 1 ] ) > 0 ))  ) ) 
             { 
             __context__.SourceCodeLine = 254;
             STRING_TO_PARSE  .UpdateValue ( Functions.Remove ( "\x0D\x0A" , FROM_LIVECORE [ 1 ] ) . ToString() ) ; 
