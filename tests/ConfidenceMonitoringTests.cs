@@ -37,6 +37,10 @@ namespace Tests
             rig.UntilValue("monitoring", "WIDGET_WIDTH_FB", 2, 960);
             rig.UntilValue("monitoring", "WIDGET_HEIGHT_FB", 2, 540);
             rig.UntilValue("monitoring", "WIDGET_H_POS_FB", 2, 960);
+            rig.Device.Receive("1,1,0MLcen", _ => { });
+            rig.Device.Receive("0,2,1MLcen", _ => { });
+            rig.UntilValue("monitoring", "WIDGET_SHOW_HIDE_FB", 3, 1);
+            Assert.Equal(960, rig.Value("monitoring", "WIDGET_WIDTH_FB", 2));
         }
 
         [Fact]

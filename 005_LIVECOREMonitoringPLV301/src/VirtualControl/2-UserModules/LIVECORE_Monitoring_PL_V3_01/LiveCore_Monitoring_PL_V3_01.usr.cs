@@ -414,7 +414,7 @@ namespace UserModule_LIVECORE_MONITORING_PL_V3_01
                                             } 
                                         
                                         __context__.SourceCodeLine = 350;
-                                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DATA3 == 0 ))  ) ) 
+                                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (DATA1 == NUM_MACHINE.Value) && (DATA3 == 0) ))  ) ) 
                                             { 
                                             __context__.SourceCodeLine = 352;
                                             WIDGET_WIDTH_FB [ (int)( DATA2 )] .Value = (ushort) ( 0 ) ; 
@@ -429,7 +429,7 @@ namespace UserModule_LIVECORE_MONITORING_PL_V3_01
                                         else 
                                             { 
                                             __context__.SourceCodeLine = 357;
-                                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DATA3 == 1 ))  ) ) 
+                                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (DATA1 == NUM_MACHINE.Value) && (DATA3 == 1) ))  ) ) 
                                                 { 
                                                 __context__.SourceCodeLine = 359;
                                                 WIDGET_WIDTH_FB [ (int)( DATA2 )] .Value = (ushort) ( MEM_WIDGET_WIDTH[ DATA2 ] ) ; 
