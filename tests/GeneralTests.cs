@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The general module (001) on a LiveCore whose licence is not raised unless a test raises it.
+    // The general module on a LiveCore whose licence is not raised unless a test raises it.
     public class GeneralTests
     {
         [Fact]
