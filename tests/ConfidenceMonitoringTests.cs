@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The confidence (003) and monitoring (005) modules, before and through their own refresh.
+    // The confidence and monitoring modules, before and through their own refresh.
     public class ConfidenceMonitoringTests
     {
         [Fact]
