@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The preset module (006) and the dim module (004, SerialToDimPos), before and through a refresh.
+    // The preset module and the dim module (SerialToDimPos), before and through a refresh.
     public class PresetDimTests
     {
         [Fact]
