@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The still library module (007), before and through its own refresh.
+    // The still library module, before and through its own refresh.
     public class StillTests
     {
         [Fact]

@@ -10,7 +10,7 @@ namespace Crestron.Logos.SplusLibrary
     {
         public static bool TestForTrue(int value) => value != 0;
         public static bool TestForTrue(bool value) => value;
-        // Its result only ever goes to TestForTrue or, in 006 and 007, straight into && and ||: so it stays a bool.
+        // Its result only ever goes to TestForTrue or, in the preset and still modules, straight into && and ||: so it stays a bool.
         public static bool BoolToInt(bool value) => value;
         public static int Not(int value) => value == 0 ? 1 : 0;
         public static int Add(int a, int b) => a + b;
