@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The screen module (002_C) on screen 0, before and through its own refresh.
+    // The screen module on screen 0, before and through its own refresh.
     public class ScreenTests
     {
         [Fact]
