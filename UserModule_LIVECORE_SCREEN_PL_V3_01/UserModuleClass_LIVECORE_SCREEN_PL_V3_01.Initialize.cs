@@ -41,87 +41,87 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
             LEFT_PART_NAME  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 16, this );
             RIGHT_PART_NAME  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 16, this );
             
-            REFRESH_ALL = new Crestron.Logos.SplusObjects.DigitalInput( 0, this );
-            m_DigitalInputList.Add( 0, REFRESH_ALL );
+            REFRESH_ALL = new Crestron.Logos.SplusObjects.DigitalInput( REFRESH_ALL__DigitalInput__, this );
+            m_DigitalInputList.Add( REFRESH_ALL__DigitalInput__, REFRESH_ALL );
             
-            REFRESH_SCREEN_PB = new Crestron.Logos.SplusObjects.DigitalInput( 1, this );
-            m_DigitalInputList.Add( 1, REFRESH_SCREEN_PB );
+            REFRESH_SCREEN_PB = new Crestron.Logos.SplusObjects.DigitalInput( REFRESH_SCREEN_PB__DigitalInput__, this );
+            m_DigitalInputList.Add( REFRESH_SCREEN_PB__DigitalInput__, REFRESH_SCREEN_PB );
             
             CHECK_LAYER_INFOS_PB = new InOutArray<DigitalInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                CHECK_LAYER_INFOS_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( 2 + i, 2, this );
-                m_DigitalInputList.Add( 2 + i, CHECK_LAYER_INFOS_PB[i+1] );
+                CHECK_LAYER_INFOS_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( CHECK_LAYER_INFOS_PB__DigitalInput__ + i, CHECK_LAYER_INFOS_PB__DigitalInput__, this );
+                m_DigitalInputList.Add( CHECK_LAYER_INFOS_PB__DigitalInput__ + i, CHECK_LAYER_INFOS_PB[i+1] );
             }
             
             LAYER_BORDER_OFF_FOR_MAIN_PB = new InOutArray<DigitalInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_BORDER_OFF_FOR_MAIN_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( 26 + i, 26, this );
-                m_DigitalInputList.Add( 26 + i, LAYER_BORDER_OFF_FOR_MAIN_PB[i+1] );
+                LAYER_BORDER_OFF_FOR_MAIN_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( LAYER_BORDER_OFF_FOR_MAIN_PB__DigitalInput__ + i, LAYER_BORDER_OFF_FOR_MAIN_PB__DigitalInput__, this );
+                m_DigitalInputList.Add( LAYER_BORDER_OFF_FOR_MAIN_PB__DigitalInput__ + i, LAYER_BORDER_OFF_FOR_MAIN_PB[i+1] );
             }
             
             LAYER_BORDER_EDGE_FOR_MAIN_PB = new InOutArray<DigitalInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_BORDER_EDGE_FOR_MAIN_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( 50 + i, 50, this );
-                m_DigitalInputList.Add( 50 + i, LAYER_BORDER_EDGE_FOR_MAIN_PB[i+1] );
+                LAYER_BORDER_EDGE_FOR_MAIN_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( LAYER_BORDER_EDGE_FOR_MAIN_PB__DigitalInput__ + i, LAYER_BORDER_EDGE_FOR_MAIN_PB__DigitalInput__, this );
+                m_DigitalInputList.Add( LAYER_BORDER_EDGE_FOR_MAIN_PB__DigitalInput__ + i, LAYER_BORDER_EDGE_FOR_MAIN_PB[i+1] );
             }
             
             LAYER_BORDER_SMOTH_FOR_MAIN_PB = new InOutArray<DigitalInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_BORDER_SMOTH_FOR_MAIN_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( 74 + i, 74, this );
-                m_DigitalInputList.Add( 74 + i, LAYER_BORDER_SMOTH_FOR_MAIN_PB[i+1] );
+                LAYER_BORDER_SMOTH_FOR_MAIN_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( LAYER_BORDER_SMOTH_FOR_MAIN_PB__DigitalInput__ + i, LAYER_BORDER_SMOTH_FOR_MAIN_PB__DigitalInput__, this );
+                m_DigitalInputList.Add( LAYER_BORDER_SMOTH_FOR_MAIN_PB__DigitalInput__ + i, LAYER_BORDER_SMOTH_FOR_MAIN_PB[i+1] );
             }
             
             LAYER_BORDER_SMOTH_EDGE_FOR_MAIN_PB = new InOutArray<DigitalInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_BORDER_SMOTH_EDGE_FOR_MAIN_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( 98 + i, 98, this );
-                m_DigitalInputList.Add( 98 + i, LAYER_BORDER_SMOTH_EDGE_FOR_MAIN_PB[i+1] );
+                LAYER_BORDER_SMOTH_EDGE_FOR_MAIN_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( LAYER_BORDER_SMOTH_EDGE_FOR_MAIN_PB__DigitalInput__ + i, LAYER_BORDER_SMOTH_EDGE_FOR_MAIN_PB__DigitalInput__, this );
+                m_DigitalInputList.Add( LAYER_BORDER_SMOTH_EDGE_FOR_MAIN_PB__DigitalInput__ + i, LAYER_BORDER_SMOTH_EDGE_FOR_MAIN_PB[i+1] );
             }
             
             LAYER_BORDER_SHADOW_EDGE_FOR_MAIN_PB = new InOutArray<DigitalInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_BORDER_SHADOW_EDGE_FOR_MAIN_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( 122 + i, 122, this );
-                m_DigitalInputList.Add( 122 + i, LAYER_BORDER_SHADOW_EDGE_FOR_MAIN_PB[i+1] );
+                LAYER_BORDER_SHADOW_EDGE_FOR_MAIN_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( LAYER_BORDER_SHADOW_EDGE_FOR_MAIN_PB__DigitalInput__ + i, LAYER_BORDER_SHADOW_EDGE_FOR_MAIN_PB__DigitalInput__, this );
+                m_DigitalInputList.Add( LAYER_BORDER_SHADOW_EDGE_FOR_MAIN_PB__DigitalInput__ + i, LAYER_BORDER_SHADOW_EDGE_FOR_MAIN_PB[i+1] );
             }
             
             LAYER_BORDER_OFF_FOR_PREVIEW_PB = new InOutArray<DigitalInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_BORDER_OFF_FOR_PREVIEW_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( 146 + i, 146, this );
-                m_DigitalInputList.Add( 146 + i, LAYER_BORDER_OFF_FOR_PREVIEW_PB[i+1] );
+                LAYER_BORDER_OFF_FOR_PREVIEW_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( LAYER_BORDER_OFF_FOR_PREVIEW_PB__DigitalInput__ + i, LAYER_BORDER_OFF_FOR_PREVIEW_PB__DigitalInput__, this );
+                m_DigitalInputList.Add( LAYER_BORDER_OFF_FOR_PREVIEW_PB__DigitalInput__ + i, LAYER_BORDER_OFF_FOR_PREVIEW_PB[i+1] );
             }
             
             LAYER_BORDER_EDGE_FOR_PREVIEW_PB = new InOutArray<DigitalInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_BORDER_EDGE_FOR_PREVIEW_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( 170 + i, 170, this );
-                m_DigitalInputList.Add( 170 + i, LAYER_BORDER_EDGE_FOR_PREVIEW_PB[i+1] );
+                LAYER_BORDER_EDGE_FOR_PREVIEW_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( LAYER_BORDER_EDGE_FOR_PREVIEW_PB__DigitalInput__ + i, LAYER_BORDER_EDGE_FOR_PREVIEW_PB__DigitalInput__, this );
+                m_DigitalInputList.Add( LAYER_BORDER_EDGE_FOR_PREVIEW_PB__DigitalInput__ + i, LAYER_BORDER_EDGE_FOR_PREVIEW_PB[i+1] );
             }
             
             LAYER_BORDER_SMOTH_FOR_PREVIEW_PB = new InOutArray<DigitalInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_BORDER_SMOTH_FOR_PREVIEW_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( 194 + i, 194, this );
-                m_DigitalInputList.Add( 194 + i, LAYER_BORDER_SMOTH_FOR_PREVIEW_PB[i+1] );
+                LAYER_BORDER_SMOTH_FOR_PREVIEW_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( LAYER_BORDER_SMOTH_FOR_PREVIEW_PB__DigitalInput__ + i, LAYER_BORDER_SMOTH_FOR_PREVIEW_PB__DigitalInput__, this );
+                m_DigitalInputList.Add( LAYER_BORDER_SMOTH_FOR_PREVIEW_PB__DigitalInput__ + i, LAYER_BORDER_SMOTH_FOR_PREVIEW_PB[i+1] );
             }
             
             LAYER_BORDER_SMOTH_EDGE_FOR_PREVIEW_PB = new InOutArray<DigitalInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_BORDER_SMOTH_EDGE_FOR_PREVIEW_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( 218 + i, 218, this );
-                m_DigitalInputList.Add( 218 + i, LAYER_BORDER_SMOTH_EDGE_FOR_PREVIEW_PB[i+1] );
+                LAYER_BORDER_SMOTH_EDGE_FOR_PREVIEW_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( LAYER_BORDER_SMOTH_EDGE_FOR_PREVIEW_PB__DigitalInput__ + i, LAYER_BORDER_SMOTH_EDGE_FOR_PREVIEW_PB__DigitalInput__, this );
+                m_DigitalInputList.Add( LAYER_BORDER_SMOTH_EDGE_FOR_PREVIEW_PB__DigitalInput__ + i, LAYER_BORDER_SMOTH_EDGE_FOR_PREVIEW_PB[i+1] );
             }
             
             LAYER_BORDER_SHADOW_EDGE_FOR_PREVIEW_PB = new InOutArray<DigitalInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_BORDER_SHADOW_EDGE_FOR_PREVIEW_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( 242 + i, 242, this );
-                m_DigitalInputList.Add( 242 + i, LAYER_BORDER_SHADOW_EDGE_FOR_PREVIEW_PB[i+1] );
+                LAYER_BORDER_SHADOW_EDGE_FOR_PREVIEW_PB[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( LAYER_BORDER_SHADOW_EDGE_FOR_PREVIEW_PB__DigitalInput__ + i, LAYER_BORDER_SHADOW_EDGE_FOR_PREVIEW_PB__DigitalInput__, this );
+                m_DigitalInputList.Add( LAYER_BORDER_SHADOW_EDGE_FOR_PREVIEW_PB__DigitalInput__ + i, LAYER_BORDER_SHADOW_EDGE_FOR_PREVIEW_PB[i+1] );
             }
             
             SCREEN_TAKE_PB = new InOutArray<DigitalInput>( 1, this );
@@ -131,20 +131,20 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
                 m_DigitalInputList.Add( SCREEN_TAKE_PB__DigitalInput__ + i, SCREEN_TAKE_PB[i+1] );
             }
             
-            REFRESH_IN_PROGRESS_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 0, this );
-            m_DigitalOutputList.Add( 0, REFRESH_IN_PROGRESS_FB );
+            REFRESH_IN_PROGRESS_FB = new Crestron.Logos.SplusObjects.DigitalOutput( REFRESH_IN_PROGRESS_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( REFRESH_IN_PROGRESS_FB__DigitalOutput__, REFRESH_IN_PROGRESS_FB );
             
-            NEXT_MODULE_REFRESH_OS = new Crestron.Logos.SplusObjects.DigitalOutput( 1, this );
-            m_DigitalOutputList.Add( 1, NEXT_MODULE_REFRESH_OS );
+            NEXT_MODULE_REFRESH_OS = new Crestron.Logos.SplusObjects.DigitalOutput( NEXT_MODULE_REFRESH_OS__DigitalOutput__, this );
+            m_DigitalOutputList.Add( NEXT_MODULE_REFRESH_OS__DigitalOutput__, NEXT_MODULE_REFRESH_OS );
             
-            SCREEN_AVAILABLE_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 2, this );
-            m_DigitalOutputList.Add( 2, SCREEN_AVAILABLE_FB );
+            SCREEN_AVAILABLE_FB = new Crestron.Logos.SplusObjects.DigitalOutput( SCREEN_AVAILABLE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( SCREEN_AVAILABLE_FB__DigitalOutput__, SCREEN_AVAILABLE_FB );
             
             LAYER_BORDER_STATUT_FOR_MAIN_FB = new InOutArray<DigitalOutput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_BORDER_STATUT_FOR_MAIN_FB[i+1] = new Crestron.Logos.SplusObjects.DigitalOutput( 3 + i, this );
-                m_DigitalOutputList.Add( 3 + i, LAYER_BORDER_STATUT_FOR_MAIN_FB[i+1] );
+                LAYER_BORDER_STATUT_FOR_MAIN_FB[i+1] = new Crestron.Logos.SplusObjects.DigitalOutput( LAYER_BORDER_STATUT_FOR_MAIN_FB__DigitalOutput__ + i, this );
+                m_DigitalOutputList.Add( LAYER_BORDER_STATUT_FOR_MAIN_FB__DigitalOutput__ + i, LAYER_BORDER_STATUT_FOR_MAIN_FB[i+1] );
             }
             
             LAYER_BORDER_STATUT_FOR_PREVIEW_FB = new InOutArray<DigitalOutput>( 24, this );
@@ -164,15 +164,15 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
             SCREEN_IS_PL_FB = new InOutArray<DigitalOutput>( 1, this );
             for( uint i = 0; i < 1; i++ )
             {
-                SCREEN_IS_PL_FB[i+1] = new Crestron.Logos.SplusObjects.DigitalOutput( 52 + i, this );
-                m_DigitalOutputList.Add( 52 + i, SCREEN_IS_PL_FB[i+1] );
+                SCREEN_IS_PL_FB[i+1] = new Crestron.Logos.SplusObjects.DigitalOutput( SCREEN_IS_PL_FB__DigitalOutput__ + i, this );
+                m_DigitalOutputList.Add( SCREEN_IS_PL_FB__DigitalOutput__ + i, SCREEN_IS_PL_FB[i+1] );
             }
             
             SCREEN_Z_MIXING_STATUS_FB = new InOutArray<DigitalOutput>( 1, this );
             for( uint i = 0; i < 1; i++ )
             {
-                SCREEN_Z_MIXING_STATUS_FB[i+1] = new Crestron.Logos.SplusObjects.DigitalOutput( 53 + i, this );
-                m_DigitalOutputList.Add( 53 + i, SCREEN_Z_MIXING_STATUS_FB[i+1] );
+                SCREEN_Z_MIXING_STATUS_FB[i+1] = new Crestron.Logos.SplusObjects.DigitalOutput( SCREEN_Z_MIXING_STATUS_FB__DigitalOutput__ + i, this );
+                m_DigitalOutputList.Add( SCREEN_Z_MIXING_STATUS_FB__DigitalOutput__ + i, SCREEN_Z_MIXING_STATUS_FB[i+1] );
             }
             
             LAYER_IS_AVAILABLE_FOR_MAIN_FB = new InOutArray<DigitalOutput>( 24, this );
@@ -192,15 +192,15 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
             BACKGROUND_INPUT_FOR_MAIN_SEL = new InOutArray<AnalogInput>( 1, this );
             for( uint i = 0; i < 1; i++ )
             {
-                BACKGROUND_INPUT_FOR_MAIN_SEL[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( 0 + i, 0, this );
-                m_AnalogInputList.Add( 0 + i, BACKGROUND_INPUT_FOR_MAIN_SEL[i+1] );
+                BACKGROUND_INPUT_FOR_MAIN_SEL[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( BACKGROUND_INPUT_FOR_MAIN_SEL__AnalogSerialInput__ + i, BACKGROUND_INPUT_FOR_MAIN_SEL__AnalogSerialInput__, this );
+                m_AnalogInputList.Add( BACKGROUND_INPUT_FOR_MAIN_SEL__AnalogSerialInput__ + i, BACKGROUND_INPUT_FOR_MAIN_SEL[i+1] );
             }
             
             LAYER_INPUT_FOR_MAIN_SEL = new InOutArray<AnalogInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_INPUT_FOR_MAIN_SEL[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( 1 + i, 1, this );
-                m_AnalogInputList.Add( 1 + i, LAYER_INPUT_FOR_MAIN_SEL[i+1] );
+                LAYER_INPUT_FOR_MAIN_SEL[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( LAYER_INPUT_FOR_MAIN_SEL__AnalogSerialInput__ + i, LAYER_INPUT_FOR_MAIN_SEL__AnalogSerialInput__, this );
+                m_AnalogInputList.Add( LAYER_INPUT_FOR_MAIN_SEL__AnalogSerialInput__ + i, LAYER_INPUT_FOR_MAIN_SEL[i+1] );
             }
             
             BACKGROUND_INPUT_FOR_PREVIEW_SEL = new InOutArray<AnalogInput>( 1, this );
@@ -213,94 +213,94 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
             LAYER_INPUT_FOR_PREVIEW_SEL = new InOutArray<AnalogInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_INPUT_FOR_PREVIEW_SEL[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( 26 + i, 26, this );
-                m_AnalogInputList.Add( 26 + i, LAYER_INPUT_FOR_PREVIEW_SEL[i+1] );
+                LAYER_INPUT_FOR_PREVIEW_SEL[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( LAYER_INPUT_FOR_PREVIEW_SEL__AnalogSerialInput__ + i, LAYER_INPUT_FOR_PREVIEW_SEL__AnalogSerialInput__, this );
+                m_AnalogInputList.Add( LAYER_INPUT_FOR_PREVIEW_SEL__AnalogSerialInput__ + i, LAYER_INPUT_FOR_PREVIEW_SEL[i+1] );
             }
             
             LAYER_WIDTH_FOR_MAIN_SET = new InOutArray<AnalogInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_WIDTH_FOR_MAIN_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( 50 + i, 50, this );
-                m_AnalogInputList.Add( 50 + i, LAYER_WIDTH_FOR_MAIN_SET[i+1] );
+                LAYER_WIDTH_FOR_MAIN_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( LAYER_WIDTH_FOR_MAIN_SET__AnalogSerialInput__ + i, LAYER_WIDTH_FOR_MAIN_SET__AnalogSerialInput__, this );
+                m_AnalogInputList.Add( LAYER_WIDTH_FOR_MAIN_SET__AnalogSerialInput__ + i, LAYER_WIDTH_FOR_MAIN_SET[i+1] );
             }
             
             LAYER_HEIGHT_FOR_MAIN_SET = new InOutArray<AnalogInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_HEIGHT_FOR_MAIN_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( 74 + i, 74, this );
-                m_AnalogInputList.Add( 74 + i, LAYER_HEIGHT_FOR_MAIN_SET[i+1] );
+                LAYER_HEIGHT_FOR_MAIN_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( LAYER_HEIGHT_FOR_MAIN_SET__AnalogSerialInput__ + i, LAYER_HEIGHT_FOR_MAIN_SET__AnalogSerialInput__, this );
+                m_AnalogInputList.Add( LAYER_HEIGHT_FOR_MAIN_SET__AnalogSerialInput__ + i, LAYER_HEIGHT_FOR_MAIN_SET[i+1] );
             }
             
             LAYER_HORIZONTAL_POSITION_FOR_MAIN_SET = new InOutArray<AnalogInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_HORIZONTAL_POSITION_FOR_MAIN_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( 98 + i, 98, this );
-                m_AnalogInputList.Add( 98 + i, LAYER_HORIZONTAL_POSITION_FOR_MAIN_SET[i+1] );
+                LAYER_HORIZONTAL_POSITION_FOR_MAIN_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( LAYER_HORIZONTAL_POSITION_FOR_MAIN_SET__AnalogSerialInput__ + i, LAYER_HORIZONTAL_POSITION_FOR_MAIN_SET__AnalogSerialInput__, this );
+                m_AnalogInputList.Add( LAYER_HORIZONTAL_POSITION_FOR_MAIN_SET__AnalogSerialInput__ + i, LAYER_HORIZONTAL_POSITION_FOR_MAIN_SET[i+1] );
             }
             
             LAYER_VERTICAL_POSITION_FOR_MAIN_SET = new InOutArray<AnalogInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_VERTICAL_POSITION_FOR_MAIN_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( 122 + i, 122, this );
-                m_AnalogInputList.Add( 122 + i, LAYER_VERTICAL_POSITION_FOR_MAIN_SET[i+1] );
+                LAYER_VERTICAL_POSITION_FOR_MAIN_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( LAYER_VERTICAL_POSITION_FOR_MAIN_SET__AnalogSerialInput__ + i, LAYER_VERTICAL_POSITION_FOR_MAIN_SET__AnalogSerialInput__, this );
+                m_AnalogInputList.Add( LAYER_VERTICAL_POSITION_FOR_MAIN_SET__AnalogSerialInput__ + i, LAYER_VERTICAL_POSITION_FOR_MAIN_SET[i+1] );
             }
             
             LAYER_WIDTH_FOR_PREVIEW_SET = new InOutArray<AnalogInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_WIDTH_FOR_PREVIEW_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( 146 + i, 146, this );
-                m_AnalogInputList.Add( 146 + i, LAYER_WIDTH_FOR_PREVIEW_SET[i+1] );
+                LAYER_WIDTH_FOR_PREVIEW_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( LAYER_WIDTH_FOR_PREVIEW_SET__AnalogSerialInput__ + i, LAYER_WIDTH_FOR_PREVIEW_SET__AnalogSerialInput__, this );
+                m_AnalogInputList.Add( LAYER_WIDTH_FOR_PREVIEW_SET__AnalogSerialInput__ + i, LAYER_WIDTH_FOR_PREVIEW_SET[i+1] );
             }
             
             LAYER_HEIGHT_FOR_PREVIEW_SET = new InOutArray<AnalogInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_HEIGHT_FOR_PREVIEW_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( 170 + i, 170, this );
-                m_AnalogInputList.Add( 170 + i, LAYER_HEIGHT_FOR_PREVIEW_SET[i+1] );
+                LAYER_HEIGHT_FOR_PREVIEW_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( LAYER_HEIGHT_FOR_PREVIEW_SET__AnalogSerialInput__ + i, LAYER_HEIGHT_FOR_PREVIEW_SET__AnalogSerialInput__, this );
+                m_AnalogInputList.Add( LAYER_HEIGHT_FOR_PREVIEW_SET__AnalogSerialInput__ + i, LAYER_HEIGHT_FOR_PREVIEW_SET[i+1] );
             }
             
             LAYER_HORIZONTAL_POSITION_FOR_PREVIEW_SET = new InOutArray<AnalogInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_HORIZONTAL_POSITION_FOR_PREVIEW_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( 194 + i, 194, this );
-                m_AnalogInputList.Add( 194 + i, LAYER_HORIZONTAL_POSITION_FOR_PREVIEW_SET[i+1] );
+                LAYER_HORIZONTAL_POSITION_FOR_PREVIEW_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( LAYER_HORIZONTAL_POSITION_FOR_PREVIEW_SET__AnalogSerialInput__ + i, LAYER_HORIZONTAL_POSITION_FOR_PREVIEW_SET__AnalogSerialInput__, this );
+                m_AnalogInputList.Add( LAYER_HORIZONTAL_POSITION_FOR_PREVIEW_SET__AnalogSerialInput__ + i, LAYER_HORIZONTAL_POSITION_FOR_PREVIEW_SET[i+1] );
             }
             
             LAYER_VERTICAL_POSITION_FOR_PREVIEW_SET = new InOutArray<AnalogInput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_VERTICAL_POSITION_FOR_PREVIEW_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( 218 + i, 218, this );
-                m_AnalogInputList.Add( 218 + i, LAYER_VERTICAL_POSITION_FOR_PREVIEW_SET[i+1] );
+                LAYER_VERTICAL_POSITION_FOR_PREVIEW_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( LAYER_VERTICAL_POSITION_FOR_PREVIEW_SET__AnalogSerialInput__ + i, LAYER_VERTICAL_POSITION_FOR_PREVIEW_SET__AnalogSerialInput__, this );
+                m_AnalogInputList.Add( LAYER_VERTICAL_POSITION_FOR_PREVIEW_SET__AnalogSerialInput__ + i, LAYER_VERTICAL_POSITION_FOR_PREVIEW_SET[i+1] );
             }
             
             SCREEN_TBAR_SET = new InOutArray<AnalogInput>( 1, this );
             for( uint i = 0; i < 1; i++ )
             {
-                SCREEN_TBAR_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( 242 + i, 242, this );
-                m_AnalogInputList.Add( 242 + i, SCREEN_TBAR_SET[i+1] );
+                SCREEN_TBAR_SET[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( SCREEN_TBAR_SET__AnalogSerialInput__ + i, SCREEN_TBAR_SET__AnalogSerialInput__, this );
+                m_AnalogInputList.Add( SCREEN_TBAR_SET__AnalogSerialInput__ + i, SCREEN_TBAR_SET[i+1] );
             }
             
-            NB_LAYER_VALID_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 0, this );
-            m_AnalogOutputList.Add( 0, NB_LAYER_VALID_FB );
+            NB_LAYER_VALID_FB = new Crestron.Logos.SplusObjects.AnalogOutput( NB_LAYER_VALID_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( NB_LAYER_VALID_FB__AnalogSerialOutput__, NB_LAYER_VALID_FB );
             
-            SCREEN_WIDTH_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 1, this );
-            m_AnalogOutputList.Add( 1, SCREEN_WIDTH_FB );
+            SCREEN_WIDTH_FB = new Crestron.Logos.SplusObjects.AnalogOutput( SCREEN_WIDTH_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( SCREEN_WIDTH_FB__AnalogSerialOutput__, SCREEN_WIDTH_FB );
             
-            SCREEN_HEIGHT_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 2, this );
-            m_AnalogOutputList.Add( 2, SCREEN_HEIGHT_FB );
+            SCREEN_HEIGHT_FB = new Crestron.Logos.SplusObjects.AnalogOutput( SCREEN_HEIGHT_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( SCREEN_HEIGHT_FB__AnalogSerialOutput__, SCREEN_HEIGHT_FB );
             
             BACKGROUND_INPUT_FOR_MAIN_FB = new InOutArray<AnalogOutput>( 1, this );
             for( uint i = 0; i < 1; i++ )
             {
-                BACKGROUND_INPUT_FOR_MAIN_FB[i+1] = new Crestron.Logos.SplusObjects.AnalogOutput( 3 + i, this );
-                m_AnalogOutputList.Add( 3 + i, BACKGROUND_INPUT_FOR_MAIN_FB[i+1] );
+                BACKGROUND_INPUT_FOR_MAIN_FB[i+1] = new Crestron.Logos.SplusObjects.AnalogOutput( BACKGROUND_INPUT_FOR_MAIN_FB__AnalogSerialOutput__ + i, this );
+                m_AnalogOutputList.Add( BACKGROUND_INPUT_FOR_MAIN_FB__AnalogSerialOutput__ + i, BACKGROUND_INPUT_FOR_MAIN_FB[i+1] );
             }
             
             LAYER_INPUT_FOR_MAIN_FB = new InOutArray<AnalogOutput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_INPUT_FOR_MAIN_FB[i+1] = new Crestron.Logos.SplusObjects.AnalogOutput( 4 + i, this );
-                m_AnalogOutputList.Add( 4 + i, LAYER_INPUT_FOR_MAIN_FB[i+1] );
+                LAYER_INPUT_FOR_MAIN_FB[i+1] = new Crestron.Logos.SplusObjects.AnalogOutput( LAYER_INPUT_FOR_MAIN_FB__AnalogSerialOutput__ + i, this );
+                m_AnalogOutputList.Add( LAYER_INPUT_FOR_MAIN_FB__AnalogSerialOutput__ + i, LAYER_INPUT_FOR_MAIN_FB[i+1] );
             }
             
             LAYER_BORDER_STYLE_FOR_MAIN_FB = new InOutArray<AnalogOutput>( 24, this );
@@ -313,15 +313,15 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
             BACKGROUND_INPUT_FOR_PREVIEW_FB = new InOutArray<AnalogOutput>( 1, this );
             for( uint i = 0; i < 1; i++ )
             {
-                BACKGROUND_INPUT_FOR_PREVIEW_FB[i+1] = new Crestron.Logos.SplusObjects.AnalogOutput( 52 + i, this );
-                m_AnalogOutputList.Add( 52 + i, BACKGROUND_INPUT_FOR_PREVIEW_FB[i+1] );
+                BACKGROUND_INPUT_FOR_PREVIEW_FB[i+1] = new Crestron.Logos.SplusObjects.AnalogOutput( BACKGROUND_INPUT_FOR_PREVIEW_FB__AnalogSerialOutput__ + i, this );
+                m_AnalogOutputList.Add( BACKGROUND_INPUT_FOR_PREVIEW_FB__AnalogSerialOutput__ + i, BACKGROUND_INPUT_FOR_PREVIEW_FB[i+1] );
             }
             
             LAYER_INPUT_FOR_PREVIEW_FB = new InOutArray<AnalogOutput>( 24, this );
             for( uint i = 0; i < 24; i++ )
             {
-                LAYER_INPUT_FOR_PREVIEW_FB[i+1] = new Crestron.Logos.SplusObjects.AnalogOutput( 53 + i, this );
-                m_AnalogOutputList.Add( 53 + i, LAYER_INPUT_FOR_PREVIEW_FB[i+1] );
+                LAYER_INPUT_FOR_PREVIEW_FB[i+1] = new Crestron.Logos.SplusObjects.AnalogOutput( LAYER_INPUT_FOR_PREVIEW_FB__AnalogSerialOutput__ + i, this );
+                m_AnalogOutputList.Add( LAYER_INPUT_FOR_PREVIEW_FB__AnalogSerialOutput__ + i, LAYER_INPUT_FOR_PREVIEW_FB[i+1] );
             }
             
             LAYER_BORDER_STYLE_FOR_PREVIEW_FB = new InOutArray<AnalogOutput>( 24, this );
