@@ -589,7 +589,7 @@ object FROM_LIVECORE_OnChange_4 ( Object __EventInfo__ )
             WIDGET_SOURCE_SET[i+1].OnAnalogChange.Add( new InputChangeHandlerWrapper( WIDGET_SOURCE_SET_OnChange_3, false ) );
             
         for( uint i = 0; i < 1; i++ )
-            ( (StringInput)FROM_LIVECORE[i+1] ).OnSerialChange.Add( new InputChangeHandlerWrapper( FROM_LIVECORE_OnChange_4, false ) );
+            FROM_LIVECORE[i+1].OnSerialChange.Add( new InputChangeHandlerWrapper( FROM_LIVECORE_OnChange_4, false ) );
             
         
         _SplusNVRAM.PopulateCustomAttributeList( true );

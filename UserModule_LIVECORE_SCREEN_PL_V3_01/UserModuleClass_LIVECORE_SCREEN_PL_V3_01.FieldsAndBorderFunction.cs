@@ -231,7 +231,7 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
         private void ASK_UD_STATUS( SplusExecutionContext __context__ )
         {
             __context__.SourceCodeLine = 300;
-            ((CrestronString)TO_LIVECORE[ 1 ]) .UpdateValue ( Functions.ItoA (  (int) ( NUM_SCREEN.Value ) ) + ",SCmly" + Functions.Chr (  (int) ( 10 ) ) + Functions.ItoA (  (int) ( NUM_SCREEN.Value ) ) + ",GCsta" + Functions.Chr (  (int) ( 10 ) ) ) ; 
+            TO_LIVECORE [ 1 ] .UpdateValue ( Functions.ItoA (  (int) ( NUM_SCREEN.Value ) ) + ",SCmly" + Functions.Chr (  (int) ( 10 ) ) + Functions.ItoA (  (int) ( NUM_SCREEN.Value ) ) + ",GCsta" + Functions.Chr (  (int) ( 10 ) ) ) ; 
             __context__.SourceCodeLine = 301;
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ASKED_BORDER_STEP == 1 ))  ) ) 
                 {
@@ -249,7 +249,7 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
             if (Functions.TestForTrue(askedFunction == 0)) 
                 {
                 __context__.SourceCodeLine = 317;
-                ((CrestronString)TO_LIVECORE[ 1 ]) .UpdateValue ( Functions.ItoA (  (int) ( NUM_SCREEN.Value ) ) + "," + Functions.ItoA (  (int) ( ASKED_BORDER_DESTINATION == 1 ? MAIN_AB_STATUS : PREVIEW_AB_STATUS ) ) + "," + Functions.ItoA (  (int) ( ASKED_BORDER_LAYER ) ) + "," + Functions.ItoA (  (int) ( ASKED_BORDER_FUNCTION_PARAM ) ) + "PRbst" + Functions.Chr (  (int) ( 10 ) ) + "1GCupd" + Functions.Chr (  (int) ( 10 ) ) ) ; 
+                TO_LIVECORE [ 1 ] .UpdateValue ( Functions.ItoA (  (int) ( NUM_SCREEN.Value ) ) + "," + Functions.ItoA (  (int) ( ASKED_BORDER_DESTINATION == 1 ? MAIN_AB_STATUS : PREVIEW_AB_STATUS ) ) + "," + Functions.ItoA (  (int) ( ASKED_BORDER_LAYER ) ) + "," + Functions.ItoA (  (int) ( ASKED_BORDER_FUNCTION_PARAM ) ) + "PRbst" + Functions.Chr (  (int) ( 10 ) ) + "1GCupd" + Functions.Chr (  (int) ( 10 ) ) ) ; 
                 }
             
             __context__.SourceCodeLine = 320;

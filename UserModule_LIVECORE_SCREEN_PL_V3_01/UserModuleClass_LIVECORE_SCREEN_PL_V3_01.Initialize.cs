@@ -530,7 +530,7 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
             REFRESH_ALL.OnDigitalPush.Add( new InputChangeHandlerWrapper( REFRESH_ALL_OnPush_0, false ) );
             REFRESH_SCREEN_PB.OnDigitalPush.Add( new InputChangeHandlerWrapper( REFRESH_SCREEN_PB_OnPush_1, false ) );
             for( uint i = 0; i < 1; i++ )
-                ((Crestron.Logos.SplusObjects.StringInput)FROM_LIVECORE[i+1]).OnSerialChange.Add( new InputChangeHandlerWrapper( FROM_LIVECORE_OnChange_2, false ) );
+                FROM_LIVECORE[i+1].OnSerialChange.Add( new InputChangeHandlerWrapper( FROM_LIVECORE_OnChange_2, false ) );
                 
             for( uint i = 0; i < 24; i++ )
                 CHECK_LAYER_INFOS_PB[i+1].OnDigitalPush.Add( new InputChangeHandlerWrapper( CHECK_LAYER_INFOS_PB_OnPush_3, false ) );

@@ -19,13 +19,13 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
                     if (Functions.TestForTrue(Functions.BoolToInt( (BACKGROUND_INPUT_FOR_PREVIEW_SEL[ 1 ].UshortValue <= 8) )))
                         {
                         __context__.SourceCodeLine = 1481;
-                        ((CrestronString)TO_LIVECORE[ 1 ] ) . UpdateValue ( Functions.ItoA (  (int) ( NUM_SCREEN.Value ) ) + ",1," + Functions.ItoA (  (int) ( BACKGROUND_INPUT_FOR_PREVIEW_SEL[ 1 ].UshortValue ) ) + "SPPNi" + Functions.Chr( (int) ( 10 ) ) + "1GCupd" + Functions.Chr( (int) ( 10 ) ) + "" ) ; 
+                        TO_LIVECORE [ 1 ] .UpdateValue ( Functions.ItoA (  (int) ( NUM_SCREEN.Value ) ) + ",1," + Functions.ItoA (  (int) ( BACKGROUND_INPUT_FOR_PREVIEW_SEL[ 1 ].UshortValue ) ) + "SPPNi" + Functions.Chr( (int) ( 10 ) ) + "1GCupd" + Functions.Chr( (int) ( 10 ) ) + "" ) ; 
                         }
                     
                     else 
                         {
                         __context__.SourceCodeLine = 1483;
-                        ((CrestronString)MESSAGE_TXT[ 1 ] ) . UpdateValue ( "Background not valid"  ) ; 
+                        MESSAGE_TXT [ 1 ] .UpdateValue ( "Background not valid"  ) ; 
                         }
                     
                     }
@@ -33,7 +33,7 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
                 else 
                     {
                     __context__.SourceCodeLine = 1486;
-                    ((CrestronString)MESSAGE_TXT[ 1 ] ) . UpdateValue ( "Module screen not initialized OR Screen not available"  ) ; 
+                    MESSAGE_TXT [ 1 ] .UpdateValue ( "Module screen not initialized OR Screen not available"  ) ; 
                     }
                 
                 
@@ -63,7 +63,7 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
                 else 
                     {
                     __context__.SourceCodeLine = 1499;
-                    ((CrestronString)MESSAGE_TXT[ 1 ] ) . UpdateValue ( "Module screen not initialized OR Screen not available"  ) ; 
+                    MESSAGE_TXT [ 1 ] .UpdateValue ( "Module screen not initialized OR Screen not available"  ) ; 
                     }
                 
                 
@@ -93,7 +93,7 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
                 else 
                     {
                     __context__.SourceCodeLine = 1510;
-                    ((CrestronString)MESSAGE_TXT[ 1 ] ) . UpdateValue ( "Module screen not initialized OR Screen not available"  ) ; 
+                    MESSAGE_TXT [ 1 ] .UpdateValue ( "Module screen not initialized OR Screen not available"  ) ; 
                     }
                 
                 
@@ -123,7 +123,7 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
                 else 
                     {
                     __context__.SourceCodeLine = 1521;
-                    ((CrestronString)MESSAGE_TXT[ 1 ] ) . UpdateValue ( "Module screen not initialized OR Screen not available"  ) ; 
+                    MESSAGE_TXT [ 1 ] .UpdateValue ( "Module screen not initialized OR Screen not available"  ) ; 
                     }
                 
                 
@@ -153,7 +153,7 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
                 else 
                     {
                     __context__.SourceCodeLine = 1532;
-                    ((CrestronString)MESSAGE_TXT[ 1 ] ) . UpdateValue ( "Module screen not initialized OR Screen not available"  ) ; 
+                    MESSAGE_TXT [ 1 ] .UpdateValue ( "Module screen not initialized OR Screen not available"  ) ; 
                     }
                 
                 

@@ -146,10 +146,10 @@ namespace UserModule_LIVECORE_STILL_LIBRARY_V3_01
                 __context__.SourceCodeLine = 130;
                 TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 1 ) ; 
                 __context__.SourceCodeLine = 131;
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "\r\n" , (CrestronString)FROM_LIVECORE[ 1 ] ) > 0 ))  ) ) 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "\r\n" , FROM_LIVECORE [ 1 ] ) > 0 ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 134;
-                    STRING_TO_PARSE  .UpdateValue ( Functions.Remove ( "\r\n" , (CrestronString)FROM_LIVECORE [ 1 ] , 1 )  ) ; 
+                    STRING_TO_PARSE  .UpdateValue ( Functions.Remove ( "\r\n" , FROM_LIVECORE [ 1 ] , 1 )  ) ; 
                     __context__.SourceCodeLine = 136;
                     if ( Functions.TestForTrue  ( ( Functions.Find( "Slval" , STRING_TO_PARSE , 1 ) )  ) ) 
                         { 
