@@ -220,18 +220,18 @@ namespace UserModule_LIVECORE_MONITORING_PL_V3_01
         while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "\x0D\x0A" , FROM_LIVECORE[ 1 ] ) > 0 ))  ) ) 
             { 
             __context__.SourceCodeLine = 254;
-            STRING_TO_PARSE  .UpdateValue ( Functions.Remove ( "\x0D\x0A" , FROM_LIVECORE [ 1 ] ) . ToString() ) ; 
+            STRING_TO_PARSE  .UpdateValue ( Functions.Remove ( "\x0D\x0A" , FROM_LIVECORE [ 1 ] ) ) ; 
             __context__.SourceCodeLine = 256;
             if ( Functions.TestForTrue  ( ( Functions.Find( "MLces" , STRING_TO_PARSE ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 258;
-                TRASH  .UpdateValue ( Functions.Remove ( "MLces" , STRING_TO_PARSE ) . ToString() ) ; 
+                TRASH  .UpdateValue ( Functions.Remove ( "MLces" , STRING_TO_PARSE ) ) ; 
                 __context__.SourceCodeLine = 259;
-                TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                 __context__.SourceCodeLine = 260;
                 DATA1 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
                 __context__.SourceCodeLine = 261;
-                TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                 __context__.SourceCodeLine = 262;
                 DATA2 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
                 __context__.SourceCodeLine = 263;
@@ -251,9 +251,9 @@ namespace UserModule_LIVECORE_MONITORING_PL_V3_01
                 if ( Functions.TestForTrue  ( ( Functions.Find( "MLfes" , STRING_TO_PARSE ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 269;
-                    TRASH  .UpdateValue ( Functions.Remove ( "MLfes" , STRING_TO_PARSE ) . ToString() ) ; 
+                    TRASH  .UpdateValue ( Functions.Remove ( "MLfes" , STRING_TO_PARSE ) ) ; 
                     __context__.SourceCodeLine = 270;
-                    TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                    TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                     __context__.SourceCodeLine = 271;
                     DATA1 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
                     __context__.SourceCodeLine = 272;
@@ -273,13 +273,13 @@ namespace UserModule_LIVECORE_MONITORING_PL_V3_01
                     if ( Functions.TestForTrue  ( ( Functions.Find( "MLcph" , STRING_TO_PARSE ))  ) ) 
                         { 
                         __context__.SourceCodeLine = 279;
-                        TRASH  .UpdateValue ( Functions.Remove ( "MLcph" , STRING_TO_PARSE ) . ToString() ) ; 
+                        TRASH  .UpdateValue ( Functions.Remove ( "MLcph" , STRING_TO_PARSE ) ) ; 
                         __context__.SourceCodeLine = 280;
-                        TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                        TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                         __context__.SourceCodeLine = 281;
                         DATA1 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
                         __context__.SourceCodeLine = 282;
-                        TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                        TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                         __context__.SourceCodeLine = 283;
                         DATA2 = (ushort) ( (Functions.Atoi( TRASH ) + 1) ) ; 
                         __context__.SourceCodeLine = 284;
@@ -303,13 +303,13 @@ namespace UserModule_LIVECORE_MONITORING_PL_V3_01
                         if ( Functions.TestForTrue  ( ( Functions.Find( "MLcpv" , STRING_TO_PARSE ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 294;
-                            TRASH  .UpdateValue ( Functions.Remove ( "MLcpv" , STRING_TO_PARSE ) . ToString() ) ; 
+                            TRASH  .UpdateValue ( Functions.Remove ( "MLcpv" , STRING_TO_PARSE ) ) ; 
                             __context__.SourceCodeLine = 295;
-                            TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                            TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                             __context__.SourceCodeLine = 296;
                             DATA1 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
                             __context__.SourceCodeLine = 297;
-                            TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                            TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                             __context__.SourceCodeLine = 298;
                             DATA2 = (ushort) ( (Functions.Atoi( TRASH ) + 1) ) ; 
                             __context__.SourceCodeLine = 299;
@@ -333,13 +333,13 @@ namespace UserModule_LIVECORE_MONITORING_PL_V3_01
                             if ( Functions.TestForTrue  ( ( Functions.Find( "MLcsh" , STRING_TO_PARSE ))  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 309;
-                                TRASH  .UpdateValue ( Functions.Remove ( "MLcsh" , STRING_TO_PARSE ) . ToString() ) ; 
+                                TRASH  .UpdateValue ( Functions.Remove ( "MLcsh" , STRING_TO_PARSE ) ) ; 
                                 __context__.SourceCodeLine = 310;
-                                TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                                TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                                 __context__.SourceCodeLine = 311;
                                 DATA1 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
                                 __context__.SourceCodeLine = 312;
-                                TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                                TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                                 __context__.SourceCodeLine = 313;
                                 DATA2 = (ushort) ( (Functions.Atoi( TRASH ) + 1) ) ; 
                                 __context__.SourceCodeLine = 314;
@@ -363,13 +363,13 @@ namespace UserModule_LIVECORE_MONITORING_PL_V3_01
                                 if ( Functions.TestForTrue  ( ( Functions.Find( "MLcsv" , STRING_TO_PARSE ))  ) ) 
                                     { 
                                     __context__.SourceCodeLine = 324;
-                                    TRASH  .UpdateValue ( Functions.Remove ( "MLcsv" , STRING_TO_PARSE ) . ToString() ) ; 
+                                    TRASH  .UpdateValue ( Functions.Remove ( "MLcsv" , STRING_TO_PARSE ) ) ; 
                                     __context__.SourceCodeLine = 325;
-                                    TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                                    TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                                     __context__.SourceCodeLine = 326;
                                     DATA1 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
                                     __context__.SourceCodeLine = 327;
-                                    TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                                    TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                                     __context__.SourceCodeLine = 328;
                                     DATA2 = (ushort) ( (Functions.Atoi( TRASH ) + 1) ) ; 
                                     __context__.SourceCodeLine = 329;
@@ -393,13 +393,13 @@ namespace UserModule_LIVECORE_MONITORING_PL_V3_01
                                     if ( Functions.TestForTrue  ( ( Functions.Find( "MLcen" , STRING_TO_PARSE ))  ) ) 
                                         { 
                                         __context__.SourceCodeLine = 339;
-                                        TRASH  .UpdateValue ( Functions.Remove ( "MLcen" , STRING_TO_PARSE ) . ToString() ) ; 
+                                        TRASH  .UpdateValue ( Functions.Remove ( "MLcen" , STRING_TO_PARSE ) ) ; 
                                         __context__.SourceCodeLine = 340;
-                                        TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                                        TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                                         __context__.SourceCodeLine = 341;
                                         DATA1 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
                                         __context__.SourceCodeLine = 342;
-                                        TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                                        TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                                         __context__.SourceCodeLine = 343;
                                         DATA2 = (ushort) ( (Functions.Atoi( TRASH ) + 1) ) ; 
                                         __context__.SourceCodeLine = 344;
@@ -451,9 +451,9 @@ namespace UserModule_LIVECORE_MONITORING_PL_V3_01
                                         if ( Functions.TestForTrue  ( ( Functions.Find( "MMouw" , STRING_TO_PARSE ))  ) ) 
                                             { 
                                             __context__.SourceCodeLine = 367;
-                                            TRASH  .UpdateValue ( Functions.Remove ( "MMouw" , STRING_TO_PARSE ) . ToString() ) ; 
+                                            TRASH  .UpdateValue ( Functions.Remove ( "MMouw" , STRING_TO_PARSE ) ) ; 
                                             __context__.SourceCodeLine = 368;
-                                            TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                                            TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                                             __context__.SourceCodeLine = 369;
                                             DATA1 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
                                             __context__.SourceCodeLine = 370;
@@ -481,9 +481,9 @@ namespace UserModule_LIVECORE_MONITORING_PL_V3_01
                                             if ( Functions.TestForTrue  ( ( Functions.Find( "MMouh" , STRING_TO_PARSE ))  ) ) 
                                                 { 
                                                 __context__.SourceCodeLine = 379;
-                                                TRASH  .UpdateValue ( Functions.Remove ( "MMouh" , STRING_TO_PARSE ) . ToString() ) ; 
+                                                TRASH  .UpdateValue ( Functions.Remove ( "MMouh" , STRING_TO_PARSE ) ) ; 
                                                 __context__.SourceCodeLine = 380;
-                                                TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                                                TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                                                 __context__.SourceCodeLine = 381;
                                                 DATA1 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
                                                 __context__.SourceCodeLine = 382;
@@ -511,9 +511,9 @@ namespace UserModule_LIVECORE_MONITORING_PL_V3_01
                                                 if ( Functions.TestForTrue  ( ( Functions.Find( "MMmax" , STRING_TO_PARSE ))  ) ) 
                                                     { 
                                                     __context__.SourceCodeLine = 391;
-                                                    TRASH  .UpdateValue ( Functions.Remove ( "MMmax" , STRING_TO_PARSE ) . ToString() ) ; 
+                                                    TRASH  .UpdateValue ( Functions.Remove ( "MMmax" , STRING_TO_PARSE ) ) ; 
                                                     __context__.SourceCodeLine = 392;
-                                                    TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                                                    TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                                                     __context__.SourceCodeLine = 393;
                                                     DATA1 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
                                                     __context__.SourceCodeLine = 394;
@@ -528,17 +528,17 @@ namespace UserModule_LIVECORE_MONITORING_PL_V3_01
                                                     if ( Functions.TestForTrue  ( ( Functions.Find( "MMloa" , STRING_TO_PARSE ))  ) ) 
                                                         { 
                                                         __context__.SourceCodeLine = 399;
-                                                        TRASH  .UpdateValue ( Functions.Remove ( "MMloa" , STRING_TO_PARSE ) . ToString() ) ; 
+                                                        TRASH  .UpdateValue ( Functions.Remove ( "MMloa" , STRING_TO_PARSE ) ) ; 
                                                         __context__.SourceCodeLine = 400;
-                                                        TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                                                        TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                                                         __context__.SourceCodeLine = 401;
                                                         DATA1 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
                                                         __context__.SourceCodeLine = 402;
-                                                        TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                                                        TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                                                         __context__.SourceCodeLine = 403;
                                                         DATA2 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
                                                         __context__.SourceCodeLine = 404;
-                                                        TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                                                        TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                                                         __context__.SourceCodeLine = 405;
                                                         DATA3 = (ushort) ( Functions.Atoi( STRING_TO_PARSE ) ) ; 
                                                         __context__.SourceCodeLine = 406;
@@ -558,9 +558,9 @@ namespace UserModule_LIVECORE_MONITORING_PL_V3_01
                                                         if ( Functions.TestForTrue  ( ( Functions.Find( "MLfen" , STRING_TO_PARSE ))  ) ) 
                                                             { 
                                                             __context__.SourceCodeLine = 414;
-                                                            TRASH  .UpdateValue ( Functions.Remove ( "MLfen" , STRING_TO_PARSE ) . ToString() ) ; 
+                                                            TRASH  .UpdateValue ( Functions.Remove ( "MLfen" , STRING_TO_PARSE ) ) ; 
                                                             __context__.SourceCodeLine = 415;
-                                                            TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                                                            TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                                                             __context__.SourceCodeLine = 416;
                                                             DATA1 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
                                                             __context__.SourceCodeLine = 417;
@@ -582,9 +582,9 @@ namespace UserModule_LIVECORE_MONITORING_PL_V3_01
                                                             if ( Functions.TestForTrue  ( ( Functions.Find( "MOihc" , STRING_TO_PARSE ))  ) ) 
                                                                 { 
                                                                 __context__.SourceCodeLine = 426;
-                                                                TRASH  .UpdateValue ( Functions.Remove ( "MOihc" , STRING_TO_PARSE ) . ToString() ) ; 
+                                                                TRASH  .UpdateValue ( Functions.Remove ( "MOihc" , STRING_TO_PARSE ) ) ; 
                                                                 __context__.SourceCodeLine = 427;
-                                                                TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) . ToString() ) ; 
+                                                                TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE ) ) ; 
                                                                 __context__.SourceCodeLine = 428;
                                                                 DATA1 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
                                                                 __context__.SourceCodeLine = 429;
