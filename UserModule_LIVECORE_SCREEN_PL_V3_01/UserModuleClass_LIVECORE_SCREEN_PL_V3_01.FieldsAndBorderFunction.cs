@@ -245,8 +245,7 @@ namespace UserModule_LIVECORE_SCREEN_PL_V3_01
         private void BORDER_FUNCTION ( SplusExecutionContext __context__ )
         {
             __context__.SourceCodeLine = 313;
-            int askedFunction = ASKED_BORDER_FUNCTION;
-            if (Functions.TestForTrue(askedFunction == 0)) 
+            if (Functions.TestForTrue(ASKED_BORDER_FUNCTION == 0)) 
                 {
                 __context__.SourceCodeLine = 317;
                 TO_LIVECORE [ 1 ] .UpdateValue ( Functions.ItoA (  (int) ( NUM_SCREEN.Value ) ) + "," + Functions.ItoA (  (int) ( ASKED_BORDER_DESTINATION == 1 ? MAIN_AB_STATUS : PREVIEW_AB_STATUS ) ) + "," + Functions.ItoA (  (int) ( ASKED_BORDER_LAYER ) ) + "," + Functions.ItoA (  (int) ( ASKED_BORDER_FUNCTION_PARAM ) ) + "PRbst" + Functions.Chr (  (int) ( 10 ) ) + "1GCupd" + Functions.Chr (  (int) ( 10 ) ) ) ; 

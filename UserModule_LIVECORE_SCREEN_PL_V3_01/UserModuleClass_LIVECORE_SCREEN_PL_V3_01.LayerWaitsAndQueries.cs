@@ -2,7 +2,6 @@ using System;
 using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
 using Crestron.SimplSharp;
-using UserModule_LIVECORE_SCREEN_PL_V3_01;
 
 namespace UserModule_LIVECORE_SCREEN_PL_V3_01
 {

@@ -1,7 +1,6 @@
 using Crestron.Logos.SplusObjects;
 using Crestron.Logos.SplusLibrary;
 using Crestron.SimplSharp;
-using UserModule_LIVECORE_SCREEN_PL_V3_01;
 
 namespace UserModule_LIVECORE_SCREEN_PL_V3_01
 {
