@@ -317,7 +317,7 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_PL_V3_01
                                     __context__.SourceCodeLine = 246;
                                     SCREEN_PRESET_DESTINATION_FB = (ushort) ( DATA1 ) ; 
                                     __context__.SourceCodeLine = 247;
-                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt( ASKED_SCREEN_PRESET_DESTINATION > 0 ))  ) ) 
+                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt( ASKED_SCREEN_PRESET > 0 ))  ) ) 
                                         { 
                                         __context__.SourceCodeLine = 249;
                                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt( SCREEN_PRESET_DESTINATION_FB == 0 ))  ) ) 

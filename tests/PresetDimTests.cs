@@ -94,6 +94,7 @@ namespace Tests
         {
             rig.Type("preset MAIN_SCREEN_PRESET_SET 2");
             rig.UntilPrinted("preset.TO_LIVECORE[1] = \"1PMloa\\n\"");
+            rig.UntilPrinted("preset.MAIN_SCREEN_PRESET_FB = 2");
             rig.UntilPrinted("preset.SCREEN_PRESET_LOADING_FB = 1");
             rig.UntilPrinted("preset.SCREEN_PRESET_LOADING_FB = 0");
             Assert.Equal("PMmet1", rig.Register("PMmet"));
@@ -107,6 +108,7 @@ namespace Tests
         {
             rig.Type("preset PREVIEW_SCREEN_PRESET_SET 3");
             rig.UntilPrinted("preset.TO_LIVECORE[1] = \"1PMloa\\n\"");
+            rig.UntilPrinted("preset.PREVIEW_SCREEN_PRESET_FB = 3");
             rig.UntilPrinted("preset.SCREEN_PRESET_LOADING_FB = 0");
             Assert.Equal("PMmet2", rig.Register("PMmet"));
             Assert.Equal("PMprf1", rig.Register("PMprf"));
