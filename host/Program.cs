@@ -21,7 +21,12 @@ namespace Host
             {
                 lock (output) Console.WriteLine(Format(module, signal, index, value));
             };
-            program.Start(address[0], port);
+            try { program.Start(address[0], port); }
+            catch (System.Net.Sockets.SocketException e)
+            {
+                Console.Error.WriteLine("cannot connect to the LiveCore at " + args[0] + ": " + e.Message);
+                return 1;
+            }
             string line;
             while ((line = Console.ReadLine()) != null)
             {

@@ -162,6 +162,8 @@ namespace Host
                 case DigitalInput digital when value == "0" || value == "1":
                     digital.Receive(value == "1");
                     return null;
+                case DigitalInput:
+                    return name + " takes 0, 1 or no value";
                 case AnalogInput analog when ushort.TryParse(value, out ushort number):
                     analog.Receive(number);
                     return null;
